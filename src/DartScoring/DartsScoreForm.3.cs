@@ -635,7 +635,7 @@ namespace DartScoring
 
                 for (int j=0;j<fi.Length;j++)
                 { 
-                    fi[j].MoveTo(path3+"\\"+fi[j].Name,true); //verschieben mit Überschreiben!
+                    File.Copy(fi[j].FullName, path3+"\\"+fi[j].Name, true); fi[j].Delete(); //verschieben mit Überschreiben!
                 }
             }
             catch (Exception e)
