@@ -541,6 +541,7 @@ namespace DartScoring
             this.textBoxAnzeigeLegs.Size = new System.Drawing.Size(70, 50);
             this.textBoxAnzeigeLegs.TabIndex = 18;
             this.textBoxAnzeigeLegs.Text = "1";
+            this.textBoxAnzeigeLegs.TextChanged += new System.EventHandler(this.textBoxAnzeigeLegs_TextChanged);
             // 
             // textBoxSet
             // 
