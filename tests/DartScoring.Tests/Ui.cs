@@ -62,7 +62,10 @@ namespace DartScoring.Tests
 
         public string Status => Get<Label>("StatusLabel").Text;
 
-        public ToolStripMenuItem Menu(string name) => (ToolStripMenuItem)Form.MainMenuStrip.Items.Find(name, true).Single();
+        public ToolStripMenuItem Menu(string name) => Alle(Form.MainMenuStrip.Items).Single(i => i.Name == name);
+
+        static IEnumerable<ToolStripMenuItem> Alle(ToolStripItemCollection items) =>
+            items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(Alle(i.DropDownItems)));
 
         public List<TextBox> Liste(string feld) =>
             (List<TextBox>)typeof(DartsScoreForm).GetField(feld, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
