@@ -9,14 +9,6 @@ namespace DartScoring.Tests
 {
     public class BlattTests
     {
-        static void Start(Ui ui, string zaehler = "501", string bestOf = "3")
-        {
-            ui.Get<ComboBox>("comboBox_501").Text = zaehler;
-            ui.Get<NumericUpDown>("numericUpDown_Bof").Text = bestOf;
-            ui.Get<Button>("buttonStart").PerformClick();
-            ui.Pump(100);
-        }
-
         [Fact]
         public void START_F1_und_Enter_mit_Ja_starten_ein_Spiel()
         {
@@ -52,7 +44,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui);
+                ui.Start();
                 ui.Get<Button>("P2_Starter").PerformClick();
                 ui.Pump(50);
                 Assert.True(ui.Box("textBox200").Focused);
@@ -73,7 +65,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui);
+                ui.Start();
                 var tb = ui.Box("textBox101");
                 tb.Text = "100";
                 ui.Key(tb, Keys.Enter, ui.Box("textBoxPrellen"));
@@ -101,7 +93,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui, "301");
+                ui.Start("301");
                 ui.Wurf("textBox104", "60");
                 Assert.Equal(Color.OrangeRed, ui.Box("textBox104").BackColor);
                 Assert.Equal("", ui.Box("textBox105").Text);
@@ -123,7 +115,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui);
+                ui.Start();
                 for (int i = 0; i < 6; i++)
                 {
                     ui.Wurf("textBox" + (101 + 3 * i), (20 + i).ToString());
@@ -144,7 +136,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui);
+                ui.Start();
                 ui.Wurf("textBox101", "100");
                 ui.Wurf("textBox200", "60");
                 ui.Wurf("textBox104", "50");
@@ -161,7 +153,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui);
+                ui.Start();
                 ui.Wurf("textBox101", "100");
                 ui.Wurf("textBox200", "60");
                 ui.Wurf("textBox104", "50");

@@ -8,13 +8,6 @@ namespace DartScoring.Tests
 {
     public class LegTests
     {
-        static void Start301(Ui ui)
-        {
-            ui.Get<ComboBox>("comboBox_501").Text = "301";
-            ui.Get<Button>("buttonStart").PerformClick();
-            ui.Pump(100);
-        }
-
         static string[] Statistik(Ui ui, int p) => ui.Get<ListBox>("listBoxStP" + p).Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
         [Fact]
@@ -23,7 +16,7 @@ namespace DartScoring.Tests
             foreach (var (taste, rest, darts) in new[] { (Keys.F10, "40", "7"), (Keys.F11, "110", "8"), (Keys.F12, "170", "9") })
                 Ui.Run(ui =>
                 {
-                    Start301(ui);
+                    ui.Start("301");
                     ui.Wurf("textBox101", (301 - 100 - int.Parse(rest)).ToString());
                     ui.Wurf("textBox200", "0");
                     ui.Wurf("textBox104", "100");
@@ -35,7 +28,7 @@ namespace DartScoring.Tests
                 });
             Ui.Run(ui =>
             {
-                Start301(ui);
+                ui.Start("301");
                 ui.Wurf("textBox101", "100");
                 ui.Wurf("textBox200", "0");
                 ui.Wurf("textBox104", "", Keys.F10);
@@ -50,7 +43,7 @@ namespace DartScoring.Tests
             File.Delete("c:\\temp\\letztes_Spiel.txt");
             Ui.Run(ui =>
             {
-                Start301(ui);
+                ui.Start("301");
                 ui.Box("textBoxP1").Text = "Anna";
                 ui.Box("textBoxP2").Text = "Bert";
                 ui.Wurf("textBox101", "180");
@@ -95,7 +88,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start301(ui);
+                ui.Start("301");
                 ui.Wurf("textBox101", "180");
                 ui.Wurf("textBox200", "60");
                 ui.Wurf("textBox104", "121");
@@ -117,7 +110,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start301(ui);
+                ui.Start("301");
                 ui.Wurf("textBox101", "100");
                 ui.Get<Button>("button1").PerformClick();
                 ui.Pump(50);

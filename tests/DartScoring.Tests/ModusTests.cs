@@ -8,13 +8,6 @@ namespace DartScoring.Tests
 {
     public class ModusTests
     {
-        static void Start(Ui ui, string zaehler = "501")
-        {
-            ui.Get<ComboBox>("comboBox_501").Text = zaehler;
-            ui.Get<Button>("buttonStart").PerformClick();
-            ui.Pump(100);
-        }
-
         static readonly string[] Roboter = { "toolStripRobot", "toolStripRobotM3", "toolStripRobotM3slow", "robotMode2SlowAktivToolStripMenuItem" };
 
         [Fact]
@@ -23,7 +16,7 @@ namespace DartScoring.Tests
             Ui.Run(ui =>
             {
                 ui.Box("textBoxP2").Text = "COM3";
-                Start(ui);
+                ui.Start();
                 ui.Wurf("textBox101", "100");
                 Assert.NotEqual("", ui.Box("textBoxCO2").Text);
                 Assert.Equal(501 - int.Parse(ui.Box("textBox200").Text), int.Parse(ui.Box("textBox201").Text));
@@ -32,7 +25,7 @@ namespace DartScoring.Tests
             Ui.Run(ui =>
             {
                 ui.Box("textBoxP2").Text = "COM5";
-                Start(ui, "2");
+                ui.Start("2");
                 for (int i = 0; i < 12 && ui.Box("textBoxLegP2").Text == "0"; i++)
                 {
                     var box = ui.Form.ActiveControl as TextBox;
@@ -55,7 +48,7 @@ namespace DartScoring.Tests
                 }
                 ui.Menu("toolStripRobot").PerformClick();
                 ui.Get<NumericUpDown>("numericUpDown_Bof").Value = 1;
-                Start(ui, "101");
+                ui.Start("101");
                 Assert.Contains("Spiel beendet", ui.Status);
                 Assert.Equal(1, int.Parse(ui.Box("textBoxLegP1").Text) + int.Parse(ui.Box("textBoxLegP2").Text));
                 ui.Menu("toolStripRobot").PerformClick();
@@ -70,7 +63,7 @@ namespace DartScoring.Tests
                     ui.Menu("toolStripRobotM3slow").PerformClick();
                     return true;
                 });
-                Start(ui);
+                ui.Start();
                 Assert.NotEqual("", ui.Box("textBox101").Text);
                 Assert.NotEqual("", ui.Box("textBox200").Text);
                 Assert.False(ui.Menu("toolStripRobotM3slow").Checked);
@@ -155,7 +148,7 @@ namespace DartScoring.Tests
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(liste(), new object[] { EventArgs.Empty });
                 Assert.Null(liste());
-                Start(ui);
+                ui.Start();
                 ui.Filter(Keys.Control | Keys.L);
                 Assert.Contains("Start Spiel Leg 1", liste().Items.Cast<object>());
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
@@ -168,7 +161,7 @@ namespace DartScoring.Tests
         }
 
         [Fact]
-        public void Info_Ende_und_Reset_mit_Nein()
+        public void Info_Ende_und_Reset_fragen_nach()
         {
             Ui.Run(ui =>
             {
@@ -185,6 +178,10 @@ namespace DartScoring.Tests
                     Assert.Equal(frage, gefragt);
                     Assert.True(ui.Form.Visible);
                 }
+                ui.Antworte("Ja");
+                ui.Menu("toolStripMenuItem5").PerformClick();
+                ui.Pump(100);
+                Assert.False(ui.Form.Visible);
             });
         }
 
@@ -224,7 +221,7 @@ namespace DartScoring.Tests
         {
             Ui.Run(ui =>
             {
-                Start(ui);
+                ui.Start();
                 Assert.Equal(new[] { "2", "Spieler 1:Spieler 2", "0:0" }, File.ReadAllLines("c:\\temp\\status.txt"));
                 ui.Wurf("textBox101", "100");
                 var punkte = File.ReadAllLines("c:\\temp\\punkte_valvinix.txt");

@@ -56,6 +56,14 @@ namespace DartScoring.Tests
             if (fehler != null) ExceptionDispatchInfo.Capture(fehler).Throw();
         }
 
+        /// <summary>Sets the start score and clicks START.</summary>
+        public void Start(string zaehler = "501")
+        {
+            Get<ComboBox>("comboBox_501").Text = zaehler;
+            Get<Button>("buttonStart").PerformClick();
+            Pump(100);
+        }
+
         public T Get<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
 
         public TextBox Box(string name) => Get<TextBox>(name);
