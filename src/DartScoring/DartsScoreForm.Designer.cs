@@ -134,7 +134,7 @@ namespace DartScoring
             // 
             this.menuStrip1.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                        this.toolStripMenuSpiel,
+            this.toolStripMenuSpiel,
             this.Konfig,
             this.spezialToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
