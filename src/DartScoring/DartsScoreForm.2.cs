@@ -671,14 +671,14 @@ namespace DartScoring
 
 
                     // Correction of an existing row: the old visit and rest are dropped before the
-                    // new value is inserted at the same index, and the dart count is reset from
-                    // the row number.
+                    // new value is inserted at the same index, and the dart count is reset to the
+                    // earlier rows plus the darts F10 to F12 named (F10_12).
                     if (Lwurf1.Count >= (Zeile + Offset))
                     {
                         {
                             Lwurf1.RemoveAt((Zeile + Offset) - 1);
                             Lrest1.RemoveAt((Zeile + Offset) - 1);
-                            Anzahl_Darts = (Zeile + Offset) * 3;
+                            Anzahl_Darts = (Zeile + Offset - 1) * 3 + F10_12;
                         }
 
 

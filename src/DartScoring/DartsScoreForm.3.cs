@@ -49,9 +49,9 @@ namespace DartScoring
                     {
                         Lwurf2.RemoveAt(Zeile + Offset - 1);
                         Lrest2.RemoveAt(Zeile + Offset - 1);
-                        // Darts up to and including this row. For example, Zeile 3 with Offset 0
-                        // gives 9.
-                        Anzahl_Darts = (Zeile + Offset) * 3;
+                        // Darts of the earlier rows plus those F10 to F12 named; the plain 3 of
+                        // this row is added below. For example, Zeile 3 with Offset 0 gives 6.
+                        Anzahl_Darts = (Zeile + Offset - 1) * 3 + F10_12;
                     }
 
                     if (F10_12 == 0)

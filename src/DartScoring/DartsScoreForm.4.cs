@@ -18,7 +18,11 @@ public partial class DartsScoreForm : Form, IMessageFilter
         if (Back_Button_Flag)                                               //Back-Button im Spiel benutzt, ändert nur Anzeige der letzden Legs
             return;
         if (textBoxAnzeigeLegs.Text == "0")                               //nach BackButton wurde ein Leg auf 0 gesetzt
+        {
+            // Setting "1" runs this handler again, and that run starts the leg.
             textBoxAnzeigeLegs.Text = "1";
+            return;
+        }
 
         // A leg count above the best-of value ends the match. The board is then not reset and the
         // starter is not recomputed. Convert.ToInt32 throws if the up-down text is not a number.
@@ -214,18 +218,19 @@ void Back_button_list_clear()
         else if (wurf == 200)       //F9 -> eingegebener Wert ist der verbleibende Rest
         {
             // F9: the typed number is the rest left after the turn, and the score is the
-            // difference. Example: rest 301, typed 121 gives a score of 180. A score above 180 or
-            // leaving 1 is refused.
+            // difference. Example: rest 301, typed 121 gives a score of 180; the rest itself gives
+            // 0. A typed value above the rest, a score above 180 or a score of 1 is refused.
             int x = 0;
             if (T.Text != "") x = Convert.ToInt32(T.Text);
             else { wurf = -1; return wurf; }
 
-            if (x < rest)                   //Rest für Pat oder Mat
+            if (x <= rest)                   //Rest für Pat oder Mat
             {
                 int y = rest - x;
                 wurf = y;
                 if (y == 1 || wurf > 180) wurf = -1;
             }
+            else wurf = -1;
         }
         else if (wurf == 300)   //F10 Darts Anzahl 1
         {
@@ -302,7 +307,7 @@ void Back_button_list_clear()
                         {
                             Controls.Remove(ButtonOkay1);
                             OkayFlag = false;
-                            MyDialog = 1;
+                            if (!YesNoFlag) MyDialog = 1;
                             LastTextBox.Focus();
                         }
                         else w = 999;

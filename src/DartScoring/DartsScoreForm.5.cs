@@ -273,8 +273,8 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             ButtonOkay1.Size = new System.Drawing.Size(350, 250);
         }
-        // Each call adds another subscription. The handler only removes the overlay and sets
-        // flags, so running it several times per click leaves the same state.
+        // Removed first, so the button keeps a single subscription however often it is shown.
+        ButtonOkay1.Click -= new EventHandler(ButtonOkay1_Click);
         ButtonOkay1.Click += new EventHandler(ButtonOkay1_Click);
         this.Controls.Add(ButtonOkay1);
         ButtonOkay1.BringToFront();
@@ -306,6 +306,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
         ButtonYes.Text = "Ja";
         ButtonYes.Location = new Point(580, 580);
         ButtonYes.Size = new System.Drawing.Size(90, 40);
+        ButtonYes.Click -= new EventHandler(ButtonYes_Click);
         ButtonYes.Click += new EventHandler(ButtonYes_Click);
         this.Controls.Add(ButtonYes);
 
@@ -314,6 +315,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
         ButtonNo.Text = "Nein";
         ButtonNo.Location = new Point(720, 580);
         ButtonNo.Size = new System.Drawing.Size(90, 40);
+        ButtonNo.Click -= new EventHandler(ButtonNo_Click);
         ButtonNo.Click += new EventHandler(ButtonNo_Click);
         this.Controls.Add(ButtonNo);
 
@@ -359,8 +361,9 @@ public partial class DartsScoreForm : Form, IMessageFilter
     {
         this.Controls.Remove(ButtonOkay1);
         OkayFlag = false;
-        // Closing the overlay also answers a pending wait loop with 1.
-        MyDialog = 1;
+        // Closing the overlay also answers a pending wait loop with 1, unless a yes/no question
+        // is open: that one waits for its own answer.
+        if (!YesNoFlag) MyDialog = 1;
     }
 
     private void ButtonLetztesSpiel_Click(object sender, EventArgs e)
@@ -402,6 +405,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
 
             ListBox1.Location = new Point(550, 340);
             ListBox1.Size = new System.Drawing.Size(600, 600);
+            ListBox1.Click -= new EventHandler(ButtonLetztesSpiel_Click);
             ListBox1.Click += new EventHandler(ButtonLetztesSpiel_Click);
             this.Controls.Add(ListBox1);
             ListBox1.BringToFront();
@@ -963,8 +967,8 @@ public partial class DartsScoreForm : Form, IMessageFilter
             timer_TB.Enabled = false;
             OkayFlag = false;
 
-            // Acts like a click on the overlay, including MyDialog = 1.
-            MyDialog = 1;
+            // Acts like a click on the overlay; an open yes/no question stays unanswered.
+            if (!YesNoFlag) MyDialog = 1;
         }
     }
     private void textBoxSets_KeyDown(object sender, KeyEventArgs e)

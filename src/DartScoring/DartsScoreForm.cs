@@ -1284,7 +1284,7 @@ namespace DartScoring
                     iniFileCreate = File.GetLastWriteTime(Ini);
                     string[] source;
                     // FileShare.ReadWrite lets the file be read while another handle has it open.
-                    StreamReader iniFile = new(new FileStream(Ini, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite));
+                    using StreamReader iniFile = new(new FileStream(Ini, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite));
                     // Each pass reads two header candidates, so [MODUS] is found only when it
                     // directly follows the four player entries.
                     while (iniFile.Peek() >= 0)

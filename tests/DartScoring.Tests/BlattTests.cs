@@ -106,6 +106,12 @@ namespace DartScoring.Tests
                 Assert.Equal(Color.OrangeRed, ui.Box("textBox104").BackColor);
                 Assert.Equal("", ui.Box("textBox105").Text);
                 Assert.Equal("121", ui.Get<Button>("rest3").Text);
+                ui.Wurf("textBox104", "130", Keys.F9);
+                Assert.Equal("130", ui.Box("textBox104").Text);
+                Assert.Equal("", ui.Box("textBox105").Text);
+                ui.Wurf("textBox104", "121", Keys.F9);
+                Assert.Equal("0", ui.Box("textBox104").Text);
+                Assert.Equal("121", ui.Box("textBox105").Text);
             });
         }
 

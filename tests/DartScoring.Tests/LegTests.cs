@@ -35,6 +35,37 @@ namespace DartScoring.Tests
                 Assert.Equal("0", ui.Box("textBoxLegP1").Text);
                 Assert.Equal("201", ui.Get<Button>("rest3").Text);
             });
+            Ui.Run(ui =>
+            {
+                ui.Start("301");
+                ui.Wurf("textBox101", "161");
+                ui.Wurf("textBox200", "0");
+                ui.Wurf("textBox104", "100");
+                ui.Wurf("textBox203", "0");
+                ui.Wurf("textBox107", "20");
+                ui.Klick("textBox107");
+                ui.Wurf("textBox107", "", Keys.F10);
+                ui.Pump(900);
+                Assert.Contains("Leg1 LD : 7", Statistik(ui, 1));
+            });
+        }
+
+        [Fact]
+        public void Satzende_startet_das_naechste_Leg_einmal()
+        {
+            File.Delete("c:\\temp\\log_valvinix.txt");
+            Ui.Run(ui =>
+            {
+                ui.Get<NumericUpDown>("numericUpDown_Bof").Value = 1;
+                ui.Get<NumericUpDown>("numericUpDown_Sets").Value = 2;
+                ui.Start("301");
+                ui.Wurf("textBox101", "180");
+                ui.Wurf("textBox200", "0");
+                ui.Wurf("textBox104", "121");
+                Assert.Equal("1", ui.Box("textBoxSetP1").Text);
+                Assert.Equal("1", ui.Box("textBoxAnzeigeLegs").Text);
+                Assert.Single(File.ReadAllLines("c:\\temp\\log_valvinix.txt"), l => l.Contains("Nächstes Leg"));
+            });
         }
 
         [Fact]

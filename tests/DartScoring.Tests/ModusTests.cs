@@ -183,6 +183,24 @@ namespace DartScoring.Tests
                 ui.Pump(100);
                 Assert.False(ui.Form.Visible);
             });
+            Ui.Run(ui =>
+            {
+                ui.Box("textBoxP2").Text = "COM3";
+                ui.Start();
+                ui.Menu("toolStripMenuItem3").PerformClick();
+                var uhr = System.Diagnostics.Stopwatch.StartNew();
+                bool offen = false;
+                ui.Spaeter(() =>
+                {
+                    if (uhr.ElapsedMilliseconds < 3000) return false;
+                    offen = ui.Overlay(c => c.Text == "Programm wirklich beenden?") != null;
+                    (ui.Overlay(c => c.Text == "Nein") as Button)?.PerformClick();
+                    return true;
+                });
+                ui.Menu("toolStripMenuItem5").PerformClick();
+                Assert.True(offen);
+                Assert.True(ui.Form.Visible);
+            });
         }
 
         [Fact]
