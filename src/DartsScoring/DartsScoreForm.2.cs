@@ -24,13 +24,13 @@ public partial class DartsScoreForm : Form, IMessageFilter
                     listBoxStP2.Items.Insert(0, "Leg" + Anzahl_Legs + " HS : " + Throw2);
                 }
                 Update();
-                // A row that already holds a throw is replaced, and the dart count is reset from
-                // the row position.
+                // A row that already holds a throw is replaced, and the dart count is reset to the
+                // earlier rows plus the darts F10 to F12 named.
                 if (Lwurf2.Count >= Zeile + Offset)
                 {
                     Lwurf2.RemoveAt(Zeile + Offset - 1);
                     Lrest2.RemoveAt(Zeile + Offset - 1);
-                    Anzahl_Darts = (Zeile + Offset) * 3;
+                    Anzahl_Darts = (Zeile + Offset - 1) * 3 + F10_12;
                 }
                 if (F10_12 == 0)
                 {
@@ -484,7 +484,8 @@ public partial class DartsScoreForm : Form, IMessageFilter
             }
             Anzahl_Legs = 1;
             // Toggling between "0" and "1" makes sure the text really changes, so TextChanged
-            // fires and starts the next leg. The handler turns "0" back into "1".
+            // fires and starts the next leg. The handler turns "0" back into "1", and that second
+            // run starts the leg.
             if (textBoxAnzeigeLegs.Text == "1")
             {
                 textBoxAnzeigeLegs.Text = "0";
@@ -722,7 +723,9 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             if (textBoxAnzeigeLegs.Text == "0")
             {
+                // Setting "1" runs this handler again, and that run starts the leg.
                 textBoxAnzeigeLegs.Text = "1";
+                return;
             }
             // A leg number beyond the best-of count stops here without starting a leg.
             if (Anzahl_Legs > Convert.ToInt32(textBoxBofNr.Text))

@@ -216,9 +216,9 @@ namespace DartsScoring
                     return wurf;
                 }
                 // The typed value is what stays after the visit, so the score is the difference.
-                // Example: rest 121 and typed 40 give 81. A leftover of 1 or a score above 180 is
-                // refused.
-                if (x < rest)
+                // Example: rest 121 and typed 40 give 81, and typed 121 gives 0. A value above the
+                // rest, a score of 1 or a score above 180 is refused.
+                if (x <= rest)
                 {
                     int y = rest - x;
                     wurf = y;
@@ -230,6 +230,10 @@ namespace DartsScoring
                     {
                         wurf = -1;
                     }
+                }
+                else
+                {
+                    wurf = -1;
                 }
             }
             else if (wurf == 300) // F10 gedrückt man will den F10 Wert
@@ -310,7 +314,7 @@ namespace DartsScoring
                         {
                             this.Controls.Remove(ButtonOkay1);
                             OkayFlag = false;
-                            MyDialog = 1;
+                            if (!YesNoFlag) MyDialog = 1;
                             LastTextBox.Focus();
                             break;
                         }

@@ -183,6 +183,7 @@ namespace DartsScoring
             {
                 ButtonOkay1.Size = new Size(350, 250);
             }
+            ButtonOkay1.Click -= new EventHandler(ButtonOkay1_Click);
             ButtonOkay1.Click += new EventHandler(ButtonOkay1_Click);
             Controls.Add(ButtonOkay1);
             ButtonOkay1.BringToFront();
@@ -206,6 +207,7 @@ namespace DartsScoring
             ButtonYes.Text = "Ja";
             ButtonYes.Location = new Point(580, 580);
             ButtonYes.Size = new Size(90, 40);
+            ButtonYes.Click -= new EventHandler(ButtonYes_Click);
             ButtonYes.Click += new EventHandler(ButtonYes_Click);
             Controls.Add(ButtonYes);
 
@@ -214,6 +216,7 @@ namespace DartsScoring
             ButtonNo.Text = "Nein";
             ButtonNo.Location = new Point(720, 580);
             ButtonNo.Size = new Size(90, 40);
+            ButtonNo.Click -= new EventHandler(ButtonNo_Click);
             ButtonNo.Click += new EventHandler(ButtonNo_Click);
             Controls.Add(ButtonNo);
 
@@ -252,8 +255,8 @@ namespace DartsScoring
             Controls.Remove(ButtonOkay1);
             OkayFlag = false;
             // MyDialog is set to 1 here as well, so a loop waiting on MyDialog also ends when this
-            // message closes.
-            MyDialog = 1;
+            // message closes, unless a yes/no question is open and waits for its own answer.
+            if (!YesNoFlag) MyDialog = 1;
         }
 
         private void ButtonLetztesSpiel_Click(object sender, EventArgs e)
@@ -296,6 +299,7 @@ namespace DartsScoring
                 ListBox1.Items.Add(temp);
                 ListBox1.Location = new Point(550, 340);
                 ListBox1.Size = new Size(600, 600);
+                ListBox1.Click -= new EventHandler(ButtonLetztesSpiel_Click);
                 ListBox1.Click += new EventHandler(ButtonLetztesSpiel_Click);
                 Controls.Add(ListBox1);
                 ListBox1.BringToFront();
@@ -728,7 +732,7 @@ namespace DartsScoring
 
         /// <summary>
         /// Closes the message the same way a click on ButtonOkay1 does, but only while a computer
-        /// player is active.
+        /// player is active. An open yes/no question stays unanswered.
         /// </summary>
         private void timer_TB_Tick(object sender, EventArgs e)      //Schließen der Meldung: Abschließen der Zeile
         {
@@ -737,7 +741,7 @@ namespace DartsScoring
                 Controls.Remove(ButtonOkay1);
                 timer_TB.Enabled = false;
                 OkayFlag = false;
-                MyDialog = 1;
+                if (!YesNoFlag) MyDialog = 1;
             }
         }
 

@@ -442,12 +442,13 @@ namespace DartsScoring
 
                     // Zeile + Offset - 1 is the list index of the shown row once the display has
                     // scrolled. An existing entry means a correction, and the dart count is reset
-                    // to that row: row 2 with Offset 0 gives 6.
+                    // to the earlier rows plus the darts F10 to F12 named: row 2 with Offset 0
+                    // gives 3, and the 3 of this row are added below.
                     if (Lwurf1.Count >= Zeile + Offset)
                     {
                         Lwurf1.RemoveAt(Zeile + Offset - 1);
                         Lrest1.RemoveAt(Zeile + Offset - 1);
-                        Anzahl_Darts = (Zeile + Offset) * 3;
+                        Anzahl_Darts = (Zeile + Offset - 1) * 3 + F10_12;
                     }
             
                     if (F10_12 == 0) Anzahl_Darts += 3;                    
