@@ -49,29 +49,29 @@ namespace DartScoring
                         {
                             Lwurf1.Add(Back_Button_Lwurf1[k]);
                         }
-                        for (int l = 0; l < Back_Button_Lwurf2.Count; l++)
+                        for (int k = 0; k < Back_Button_Lwurf2.Count; k++)
                         {
-                            Lwurf2.Add(Back_Button_Lwurf2[l]);
+                            Lwurf2.Add(Back_Button_Lwurf2[k]);
                         }
-                        for (int m = 0; m < Back_Button_Lrest1.Count; m++)
+                        for (int k = 0; k < Back_Button_Lrest1.Count; k++)
                         {
-                            Lrest1.Add(Back_Button_Lrest1[m]);
+                            Lrest1.Add(Back_Button_Lrest1[k]);
                         }
-                        for (int n = 0; n < Back_Button_Lrest2.Count; n++)
+                        for (int k = 0; k < Back_Button_Lrest2.Count; k++)
                         {
-                            Lrest2.Add(Back_Button_Lrest2[n]);
+                            Lrest2.Add(Back_Button_Lrest2[k]);
                         }
-                        for (int num = 0; num < Back_Button_Lavg1.Count; num++)
+                        for (int k = 0; k < Back_Button_Lavg1.Count; k++)
                         {
-                            Lavg1.Add(Back_Button_Lavg1[num]);
+                            Lavg1.Add(Back_Button_Lavg1[k]);
                         }
-                        for (int num2 = 0; num2 < Back_Button_Lavg2.Count; num2++)
+                        for (int k = 0; k < Back_Button_Lavg2.Count; k++)
                         {
-                            Lavg2.Add(Back_Button_Lavg2[num2]);
+                            Lavg2.Add(Back_Button_Lavg2[k]);
                         }
-                        for (int num3 = 0; num3 < All_TB_List_Save.Count; num3++)
+                        for (int k = 0; k < All_TB_List_Save.Count; k++)
                         {
-                            All_TB_List.Add(All_TB_List_Save[num3]);
+                            All_TB_List.Add(All_TB_List_Save[k]);
                         }
                         rest3.Text = Back_Button_RP1;
                         rest2.Text = Back_Button_RP2;
@@ -141,13 +141,13 @@ namespace DartScoring
 
         private void button_forward_sr()
         {
-            TextBox i = LastTextBox;
-            int num = All_TB_List.IndexOf(i);
+            TextBox myTextBox = LastTextBox;
+            int index = All_TB_List.IndexOf(myTextBox);
             // Forward only moves from a filled box that is in All_TB_List and is not its last
             // entry. The button flashes either way.
-            if (num != -1 && num < All_TB_List.Count - 1 && i.Text != "")
+            if (index != -1 && index < All_TB_List.Count - 1 && myTextBox.Text != "")
             {
-                LastTextBox = All_TB_List[num + 1];
+                LastTextBox = All_TB_List[index + 1];
                 Back_Button_Index++;
             }
             button_forward.BackColor = Color.Yellow;

@@ -11,11 +11,11 @@ public partial class DartsScoreForm : Form, IMessageFilter
     /// </summary>
     private void textBox209_KeyDown(object sender, KeyEventArgs e)
     {
-        TextBox TB = textBox209;
-        TextBox TBA = textBox210;
-        TextBox TBB = textBox211;
-        TextBox TBcp = textBox113;
-        TextBox TBcpW = textBox110;
+        TextBox TW = textBox209;
+        TextBox TR = textBox210;
+        TextBox TA = textBox211;
+        TextBox TN1 = textBox113;
+        TextBox TN2 = textBox110;
 
         
         if (!Weiter(e))
@@ -36,10 +36,10 @@ public partial class DartsScoreForm : Form, IMessageFilter
             // booked.
             if (Lrest2.Count <= Zeile - 2 + Offset)
             {
-                TB.BackColor = Color.OrangeRed;
-                TB.Select();
-                TB.Select(0, TB.Text.Length);// text selektieren
-                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TB.Text + " TW.Name:" + TB.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length);// text selektieren
+                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
 
@@ -49,33 +49,33 @@ public partial class DartsScoreForm : Form, IMessageFilter
 
 
             wurf2 = Sondertasten_einlesen(e);
-            wurf2 = Sondertasten_verarbeiten(TB, wurf2, Rest2);
+            wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
 
             // Only values other than -1 reach Player2_bearbeiten.
             if (wurf2 == -1)
             {
                 return;
             }
-            // TBcp and TBcpW are P1's boxes of rows 5 and 4.
-            Player2_bearbeiten(TB, TBA, TBB, TBcp, TBcpW);
+            // TN1 and TN2 are P1's boxes of rows 5 and 4.
+            Player2_bearbeiten(TW, TR, TA, TN1, TN2);
         }
         catch (Exception ex)
         {
             // Any exception from the lookup or the booking is shown as a row-order message and
             // logged with the full exception.
             OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch");
-            Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TB.Text + "/" + TB.Name + "\n" + ex?.ToString());
+            Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
         }
     }
 
     private void textBox212_KeyDown(object sender, KeyEventArgs e)
     {
 
-        TextBox TB = textBox212;
-        TextBox TBA = textBox213;
-        TextBox TBB = textBox214;
-        TextBox TBcp = textBox116;
-        TextBox TBcpW = textBox113;
+        TextBox TW = textBox212;
+        TextBox TR = textBox213;
+        TextBox TA = textBox214;
+        TextBox TN1 = textBox116;
+        TextBox TN2 = textBox113;
 
         if (!Weiter(e))
         {
@@ -89,10 +89,10 @@ public partial class DartsScoreForm : Form, IMessageFilter
 
             if (Lrest2.Count <= Zeile - 2 + Offset)
             {
-                TB.BackColor = Color.OrangeRed;
-                TB.Select();
-                TB.Select(0, TB.Text.Length);// text selektieren
-                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TB.Text + " TW.Name:" + TB.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length);// text selektieren
+                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
 
@@ -100,31 +100,31 @@ public partial class DartsScoreForm : Form, IMessageFilter
 
 
             wurf2 = Sondertasten_einlesen(e);
-            wurf2 = Sondertasten_verarbeiten(TB, wurf2, Rest2);
+            wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
 
             if (wurf2 == -1)
             {
                 return;
             }
 
-            Player2_bearbeiten(TB, TBA, TBB, TBcp, TBcpW);
+            Player2_bearbeiten(TW, TR, TA, TN1, TN2);
         }
         catch (Exception ex)
         {
             OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!");
-            Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TB.Text + "/" + TB.Name + "\n" + ex?.ToString());
+            Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
         }
     }
 
     private void textBox215_KeyDown(object sender, KeyEventArgs e)
     {
 
-        TextBox TB = textBox215;
-        TextBox TBA = textBox216;
-        TextBox TBB = textBox217;
+        TextBox TW = textBox215;
+        TextBox TR = textBox216;
+        TextBox TA = textBox217;
         // Row 6 is the last row, so both P1 boxes point to P1's row 6.
-        TextBox TBcp = textBox116;
-        TextBox TBcpW = textBox116;
+        TextBox TN1 = textBox116;
+        TextBox TN2 = textBox116;
 
         if (!Weiter(e))
         {
@@ -137,29 +137,29 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             if (Lrest2.Count <= Zeile - 2 + Offset)
             {
-                TB.BackColor = Color.OrangeRed;
-                TB.Select();
-                TB.Select(0, TB.Text.Length);// text selektieren
-                Logging_schreiben("Eingabe in falscher Zeile P2: " + TB.Text + " TW.Name:" + TB.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length);// text selektieren
+                Logging_schreiben("Eingabe in falscher Zeile P2: " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest2 = Lrest2[Zeile - 2 + Offset];
 
 
             wurf2 = Sondertasten_einlesen(e);
-            wurf2 = Sondertasten_verarbeiten(TB, wurf2, Rest2);
+            wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
 
             if (wurf2 == -1)
             {
                 return;
             }
 
-            Player2_bearbeiten(TB, TBA, TBB, TBcp, TBcpW);
+            Player2_bearbeiten(TW, TR, TA, TN1, TN2);
         }
         catch (Exception ex)
         {
             OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch");
-            Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TB.Text + "/" + TB.Name + "\n" + ex?.ToString());
+            Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
         }
     }
 
@@ -173,21 +173,21 @@ public partial class DartsScoreForm : Form, IMessageFilter
 
     private void TB_Click(object sender, MouseEventArgs e)
     {
-        var TBrc = sender as TextBox;
+        var tb = sender as TextBox;
         int zeiger;
         int zeile = 0;
 
         // Wenn in eine andere zeite geklickt wird, als erlaubt dann
         // ggf. bisherige TB zurücksetzen und Focus auf letzte TB legen
 
-        if (Zeile < 6 && Zeile != 0)// Wenn die letzte zeile noch nicht da ist und die Zeile gesetzt ist
+        if (Zeile < Zeile_Max && Zeile != 0)// Wenn die letzte zeile noch nicht da ist und die Zeile gesetzt ist
         {
             // The row comes from the last three digits of the box name, so every box wired to this
             // handler must end in three digits or Convert throws. P1 names start at 100 and P2
             // names at 200, three boxes per row. textBox110 gives (110-101)/3+1 = 4, and
             // textBox212 gives (212-200)/3+1 = 5. Integer division truncates toward zero, so
             // textBox100 still gives row 1.
-            zeiger = Convert.ToInt32(TBrc.Name.Substring(TBrc.Name.Length - 3, 3));
+            zeiger = Convert.ToInt32(tb.Name.Substring(tb.Name.Length - 3, 3));
             if (zeiger < 200)
             {
                 zeile = (zeiger - 101) / 3 + 1;
@@ -207,7 +207,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
                 return;
             }
         }
-        textBox_Backcolor_setzen((TextBox)sender);
+        textBox_Backcolor_setzen(tb);
     }
 
 
@@ -222,7 +222,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             Application.DoEvents();
 
-            pause(duration);
+            pause(400);
         }
 
         if (MyDialog == 1)
@@ -238,10 +238,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
     private void MenuItemInfo_Click(object sender, EventArgs e)
     {
 
-        string versionsstring;
-
-        Assembly? Vers = Assembly.GetExecutingAssembly();
-        versionsstring = Vers.GetName().Version.ToString();
+        string versionsstring = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
         OkayButtonText("valvinix Version" + versionsstring + "\nDiese Software wird kostenfrei als Freeware bereitgestellt. Private Nutzung und Weitergabe erlaubt. Nutzung auf eigene Gefahr.\n Optimiert für eine Bildschirmauflösung von 1920x1080 Pixel\nEntwickelt von Max Mustermann, Alle Rechte vorbehalten\nweb: dartscoring.example\nEmail: info@dartscoring.example");
 
@@ -267,11 +264,11 @@ public partial class DartsScoreForm : Form, IMessageFilter
         // Count() counts characters; texts longer than 40 get the large box.
         if (temp.Count() > 40)
         {
-            ButtonOkay1.Size = new System.Drawing.Size(680, 500);
+            ButtonOkay1.Size = new Size(680, 500);
         }
         else
         {
-            ButtonOkay1.Size = new System.Drawing.Size(350, 250);
+            ButtonOkay1.Size = new Size(350, 250);
         }
         // Removed first, so the button keeps a single subscription however often it is shown.
         ButtonOkay1.Click -= new EventHandler(ButtonOkay1_Click);
@@ -298,14 +295,14 @@ public partial class DartsScoreForm : Form, IMessageFilter
         ButtonYesNo.BackColor = Color.Yellow;
         ButtonYesNo.Text = temp;
         ButtonYesNo.Location = new Point(550, 440);
-        ButtonYesNo.Size = new System.Drawing.Size(300, 190);
+        ButtonYesNo.Size = new Size(300, 190);
         this.Controls.Add(ButtonYesNo);
 
         ButtonYes.Font = new Font("Arial", 20, FontStyle.Bold);
         ButtonYes.BackColor = Color.YellowGreen;
         ButtonYes.Text = "Ja";
         ButtonYes.Location = new Point(580, 580);
-        ButtonYes.Size = new System.Drawing.Size(90, 40);
+        ButtonYes.Size = new Size(90, 40);
         ButtonYes.Click -= new EventHandler(ButtonYes_Click);
         ButtonYes.Click += new EventHandler(ButtonYes_Click);
         this.Controls.Add(ButtonYes);
@@ -314,7 +311,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
         ButtonNo.BackColor = Color.White;
         ButtonNo.Text = "Nein";
         ButtonNo.Location = new Point(720, 580);
-        ButtonNo.Size = new System.Drawing.Size(90, 40);
+        ButtonNo.Size = new Size(90, 40);
         ButtonNo.Click -= new EventHandler(ButtonNo_Click);
         ButtonNo.Click += new EventHandler(ButtonNo_Click);
         this.Controls.Add(ButtonNo);
@@ -389,7 +386,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
             string zeile;
             // FileMode.Open throws when the file does not exist. The catch then shows the
             // exception text in the info overlay.
-            StreamReader? Datei = new StreamReader(new FileStream(dateiname, FileMode.Open)); // Datei öffnen
+            StreamReader Datei = new StreamReader(new FileStream(dateiname, FileMode.Open)); // Datei öffnen
 
             ListBox1.Items.Clear();
             // Datei zeilenweise lesen
@@ -404,7 +401,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
             ListBox1.Items.Add(zeile);
 
             ListBox1.Location = new Point(550, 340);
-            ListBox1.Size = new System.Drawing.Size(600, 600);
+            ListBox1.Size = new Size(600, 600);
             ListBox1.Click -= new EventHandler(ButtonLetztesSpiel_Click);
             ListBox1.Click += new EventHandler(ButtonLetztesSpiel_Click);
             this.Controls.Add(ListBox1);
@@ -415,7 +412,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
         }
         catch (Exception exc)
         {
-            OkayButtonText(exc?.ToString() + "\nDatei lesen nicht erfolgreich");
+            OkayButtonText(exc + "\nDatei lesen nicht erfolgreich");
         }
 
     }
@@ -438,7 +435,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
         while (MyDialog == 2)
         {
             Application.DoEvents();
-            pause(duration);
+            pause(400);
         }
 
         if (MyDialog == 1)
@@ -998,7 +995,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
 
         // The board number is the last character of the menu item's name, so only a single
         // character can be set this way.
-        boardno = ((sender as ToolStripMenuItem).Name.ToString());
+        boardno = (sender as ToolStripMenuItem).Name;
         boardno = boardno.Substring(boardno.Length - 1, 1);
         textBoxBoardNr.Text = boardno;
 

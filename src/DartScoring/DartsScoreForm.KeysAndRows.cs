@@ -250,7 +250,7 @@ void Back_button_list_clear()
                 F10_12 = 0;
             }
         }
-        else if (wurf == duration)   //F11 Darts Anzahl 2
+        else if (wurf == 400)   //F11 Darts Anzahl 2
         {
             if (rest <= 110)  //
             {
@@ -329,7 +329,7 @@ void Back_button_list_clear()
 
                 // Only F10 suppresses the key press here.
                 case Keys.F10: { w = 300; F10_12 = 1; e.Handled = true; e.SuppressKeyPress = true; break; }	    //Rest mit 1 Dart
-                case Keys.F11: { w = duration; F10_12 = 2; break; }   //Rest mit 2 Darts
+                case Keys.F11: { w = 400; F10_12 = 2; break; }   //Rest mit 2 Darts
                 case Keys.F12: { w = 500; F10_12 = 3; break; }   //Rest mit 3 Darts
 
                 default:
@@ -459,7 +459,7 @@ void Back_button_list_clear()
         int y = 3;
         foreach (TextBox tb in tbListAD)         //DartsSpalte füllen
         {
-            tb.Text = (y).ToString();
+            tb.Text = y.ToString();
             y = y + 3;
         }
 
@@ -550,9 +550,9 @@ void Back_button_list_clear()
 
     private void textBox104_KeyDown(object sender, KeyEventArgs e)    //P1 Zeile 3 KeyDown-Event
     {
-        // Each row handler fixes the row number. T is the input box, and the other boxes are
+        // Each row handler fixes the row number. TW is the input box, and the other boxes are
         // passed on to Player1_bearbeiten.
-        TextBox T = textBox104; TextBox T2 = textBox105; TextBox Ts = textBox103; TextBox T3 = textBox203; TextBox T4 = textBox206;
+        TextBox TW = textBox104; TextBox TR = textBox105; TextBox TA = textBox103; TextBox TN1 = textBox203; TextBox TN2 = textBox206;
         if (!Weiter(e)) return;                   //Falls im Change-Event
         Taste_Down = true;
         Zeile = 2;
@@ -562,26 +562,26 @@ void Back_button_list_clear()
             // 2, Offset 0 needs at least one entry in Lrest1.
             if (Lrest1.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P1: " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             // Rest1 must be set before processing, since the F9 to F12 branches compute from it.
             Rest1 = Lrest1[(Zeile - 2) + Offset]; //Rest der letzten Zeile
             wurf1 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf1 = Sondertasten_verarbeiten(T, wurf1, Rest1);
+            wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
             // On -1 nothing is stored, and the box keeps its text for correction.
             if (wurf1 == -1) return;
-            Player1_bearbeiten(T, T2, Ts, T3, T4);
+            Player1_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex); }
     }
 
     private void textBox107_KeyDown(object sender, KeyEventArgs e)
     {
-        TextBox T = textBox107; TextBox T2 = textBox108; TextBox Ts = textBox106; TextBox T3 = textBox206; TextBox T4 = textBox209;
+        TextBox TW = textBox107; TextBox TR = textBox108; TextBox TA = textBox106; TextBox TN1 = textBox206; TextBox TN2 = textBox209;
         if (!Weiter(e)) return;
         Taste_Down = true;
         Zeile = 3;
@@ -589,24 +589,24 @@ void Back_button_list_clear()
         {
             if (Lrest1.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P1: " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest1 = Lrest1[(Zeile - 2) + Offset]; //Rest der letzten Zeile
             wurf1 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf1 = Sondertasten_verarbeiten(T, wurf1, Rest1);
+            wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
             if (wurf1 == -1) return;
-            Player1_bearbeiten(T, T2, Ts, T3, T4);
+            Player1_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex); }
     }
 
     private void textBox110_KeyDown(object sender, KeyEventArgs e)
     {
-        TextBox T = textBox110; TextBox T2 = textBox111; TextBox Ts = textBox109; TextBox T3 = textBox209; TextBox T4 = textBox212;
+        TextBox TW = textBox110; TextBox TR = textBox111; TextBox TA = textBox109; TextBox TN1 = textBox209; TextBox TN2 = textBox212;
         if (!Weiter(e)) return;
         Taste_Down = true;
         Zeile = 4;
@@ -614,24 +614,24 @@ void Back_button_list_clear()
         {
             if (Lrest1.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P1: " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest1 = Lrest1[(Zeile - 2) + Offset]; //Rest der letzten Zeile
             wurf1 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf1 = Sondertasten_verarbeiten(T, wurf1, Rest1);
+            wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
             if (wurf1 == -1) return;
-            Player1_bearbeiten(T, T2, Ts, T3, T4);
+            Player1_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex); }
     }
 
     private void textBox113_KeyDown(object sender, KeyEventArgs e)
     {
-        TextBox T = textBox113; TextBox T2 = textBox114; TextBox Ts = textBox112; TextBox T3 = textBox212; TextBox T4 = textBox215;
+        TextBox TW = textBox113; TextBox TR = textBox114; TextBox TA = textBox112; TextBox TN1 = textBox212; TextBox TN2 = textBox215;
         if (!Weiter(e)) return;
         Taste_Down = true;
         Zeile = 5;
@@ -639,24 +639,24 @@ void Back_button_list_clear()
         {
             if (Lrest1.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P1: " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest1 = Lrest1[(Zeile - 2) + Offset]; //Rest der letzten Zeile
             wurf1 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf1 = Sondertasten_verarbeiten(T, wurf1, Rest1);
+            wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
             if (wurf1 == -1) return;
-            Player1_bearbeiten(T, T2, Ts, T3, T4);
+            Player1_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex); }
     }
 
     private void textBox116_KeyDown(object sender, KeyEventArgs e)
     {
-        TextBox T = textBox116; TextBox T2 = textBox117; TextBox Ts = textBox115; TextBox T3 = textBox215; TextBox T4 = textBox215;
+        TextBox TW = textBox116; TextBox TR = textBox117; TextBox TA = textBox115; TextBox TN1 = textBox215; TextBox TN2 = textBox215;
         if (!Weiter(e)) return;
         Taste_Down = true;
         Zeile = 6;
@@ -664,26 +664,26 @@ void Back_button_list_clear()
         {
             if (Lrest1.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P1: " + Start_Art + " " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P1: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest1 = Lrest1[(Zeile - 2) + Offset]; //Rest der letzten Zeile
             wurf1 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf1 = Sondertasten_verarbeiten(T, wurf1, Rest1);
+            wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
             if (wurf1 == -1) return;
-            Player1_bearbeiten(T, T2, Ts, T3, T4);
+            Player1_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch"); Logging_schreiben("Exception Zeilenreihenfolge P1: " + TW.Text + "/" + TW.Name + "\n" + ex); }
     } // end-of textbox_keyDown
 
     //------------------------------------------------------------------
 
     private void textBox203_KeyDown(object sender, KeyEventArgs e) //P2Z3
     {
-        TextBox T = textBox203; TextBox T2 = textBox204; TextBox Ts = textBox205; TextBox T3 = textBox107; TextBox T4 = textBox104;
+        TextBox TW = textBox203; TextBox TR = textBox204; TextBox TA = textBox205; TextBox TN1 = textBox107; TextBox TN2 = textBox104;
         if (!Weiter(e)) return;                   //Falls im Change-Event
         Taste_Down = true;
         Zeile = 2;
@@ -692,24 +692,24 @@ void Back_button_list_clear()
             // Same row-order rule as player 1, checked against player 2's rest list.
             if (Lrest2.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest2 = Lrest2[(Zeile - 2) + Offset];
             wurf2 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf2 = Sondertasten_verarbeiten(T, wurf2, Rest2);
+            wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
             if (wurf2 == -1) return;
-            Player2_bearbeiten(T, T2, Ts, T3, T4);
+            Player2_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch"); Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch"); Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex); }
     }
 
     private void textBox206_KeyDown(object sender, KeyEventArgs e)
     {
-        TextBox T = textBox206; TextBox T2 = textBox207; TextBox Ts = textBox208; TextBox T3 = textBox110; TextBox T4 = textBox107;
+        TextBox TW = textBox206; TextBox TR = textBox207; TextBox TA = textBox208; TextBox TN1 = textBox110; TextBox TN2 = textBox107;
         if (!Weiter(e)) return;                   //Falls im Change-Event
         Taste_Down = true;
         Zeile = 3;
@@ -717,18 +717,18 @@ void Back_button_list_clear()
         {
             if (Lrest2.Count <= Zeile - 2 + Offset)     //nur in möglichen Zeilenreihenfolge weitergehen
             {
-                T.BackColor = Color.OrangeRed;
-                T.Select();
-                T.Select(0, T.Text.Length); // select old text
-                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + T.Text + " TW.Name:" + T.Name);
+                TW.BackColor = Color.OrangeRed;
+                TW.Select();
+                TW.Select(0, TW.Text.Length); // select old text
+                Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                 return;
             }
             Rest2 = Lrest2[(Zeile - 2) + Offset];
             wurf2 = Sondertasten_einlesen(e);  //Komplette Textbox wird übernommen
-            wurf2 = Sondertasten_verarbeiten(T, wurf2, Rest2);
+            wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
             if (wurf2 == -1) return;
-            Player2_bearbeiten(T, T2, Ts, T3, T4);
+            Player2_bearbeiten(TW, TR, TA, TN1, TN2);
         }
-        catch (Exception ex) { OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + T.Text + "/" + T.Name + "\n" + ex); }
+        catch (Exception ex) { OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!"); Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex); }
     }
 }

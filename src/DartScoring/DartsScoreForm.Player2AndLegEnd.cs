@@ -108,7 +108,7 @@ namespace DartScoring
 
                     // After row 6, when player 1 started, the display scrolls and Offset grows, so
                     // Zeile + Offset stays the absolute visit number used as the list index.
-                    if (Zeile == 6 && Starter == 1)
+                    if (Zeile == Zeile_Max && Starter == 1)
                     {
                         Display_hochschieben();
                         Offset++;
@@ -616,11 +616,11 @@ namespace DartScoring
                 // Next(100, 999) yields 100 to 998. Copies with overwrite, so a repeated number
                 // replaces an older backup.
                 string snum = rnd.Next(100, 999).ToString();
-                if (System.IO.File.Exists(path))
+                if (File.Exists(path))
                     File.Copy(path, "c:\\temp\\letztes_Spiel." + snum + ".bak", true);
 
                 string pfad = "c:\\temp\\log_valvinix.txt";
-                if (System.IO.File.Exists(pfad))
+                if (File.Exists(pfad))
                     File.Copy(pfad, "c:\\temp\\log_valvinix." + snum + ".bak", true);
                 if (!Directory.Exists(path3))
                 {
@@ -705,26 +705,26 @@ namespace DartScoring
                 {
                     stLine = "1";
                     sw.WriteLine(stLine);
-                    stLine = AVG1.ToString() ?? "";
+                    stLine = AVG1.ToString();
                     sw.WriteLine(stLine);
                     // A finished leg reports the real dart count. Otherwise it reports three darts
                     // per visit, for example Zeile 5 with Offset 1 gives 18.
                     if (Rest1 == 0)
-                        stLine = Anzahl_Darts.ToString() ?? "";
+                        stLine = Anzahl_Darts.ToString();
                     else
-                        stLine = ((Zeile + Offset) * 3).ToString() ?? "";
+                        stLine = ((Zeile + Offset) * 3).ToString();
                     sw.WriteLine(stLine);
                 }
                 else
                 {
                     stLine = "2";
                     sw.WriteLine(stLine);
-                    stLine = AVG2.ToString() ?? "";
+                    stLine = AVG2.ToString();
                     sw.WriteLine(stLine);
                     if (Rest2 == 0)
-                        stLine = Anzahl_Darts.ToString() ?? "";
+                        stLine = Anzahl_Darts.ToString();
                     else
-                        stLine = ((Zeile + Offset) * 3).ToString() ?? "";
+                        stLine = ((Zeile + Offset) * 3).ToString();
                     sw.WriteLine(stLine);
                 }
                 sw.Close();
@@ -747,7 +747,7 @@ namespace DartScoring
             {
                 // The previous log is kept as a .bak file before it is truncated. Spiel_beenden
                 // later moves it into the logs folder.
-                if (System.IO.File.Exists(path))
+                if (File.Exists(path))
                     File.Copy(path, "c:\\temp\\log_valvinix.bak", true);
                 var sw = new StreamWriter(new FileStream(path, FileMode.Create));
                 stLine = textBoxP1.Text + ":" + textBoxP2.Text;

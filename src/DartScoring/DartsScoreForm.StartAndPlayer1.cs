@@ -19,53 +19,51 @@ namespace DartScoring
 {
     public partial class DartsScoreForm : Form, IMessageFilter
     {
-        // Methods
-
         private void keypressed(object o, KeyPressEventArgs e)
         {
             // Escape sets 9, which is outside the 1 to 3 range produced by Enter.
-            if ((e.KeyChar == 27))
+            if (e.KeyChar == 27)
             {
 
                 Okay_Result = 9;
             }
             else
             {
-                if ((e.KeyChar == '\r'))
+                if (e.KeyChar == '\r')
                 {
-                    var index1 = 0;
-                    if ((InputTextBox1.Text.Length != 0))
+                    var dartNr = 0;
+                    if (InputTextBox1.Text.Length != 0)
                     {
                         // Only the last character is read. A digit is limited to 1 to 3, a
                         // non-digit counts as 3, and an empty box gives 1. Example: "->\n7" gives
                         // 3.
-                        InputString1 = InputTextBox1.Text.Substring((InputTextBox1.Text.Length - 1), 1);
+                        InputString1 = InputTextBox1.Text.Substring(InputTextBox1.Text.Length - 1, 1);
 
-                        if ((char.IsNumber(InputString1, 0) == true))
+                        if (char.IsNumber(InputString1, 0) == true)
                         {
 
-                            index1 = Convert.ToInt32(InputString1);
+                            dartNr = Convert.ToInt32(InputString1);
                         }
                         else
                         {
-                            index1 = 3;
+                            dartNr = 3;
                         }
 
-                        if ((index1 >= 3))
+                        if (dartNr >= 3)
                         {
                             Okay_Result = 3;
                         }
                         else
                         {
-                            if ((index1 <= 0))
+                            if (dartNr <= 0)
                             {
                                 Okay_Result = 1;
                             }
                             else
                             {
-                                Okay_Result = index1;
+                                Okay_Result = dartNr;
                             }
-                        };
+                        }
                     }
                     else
                     {
@@ -145,7 +143,7 @@ namespace DartScoring
 
                 // Only between games: a settings file with a write time other than iniFileCreate
                 // counts as a newly assigned match.
-                if (System.IO.File.Exists(Ini) == true && System.IO.File.GetLastWriteTime(Ini) != iniFileCreate)
+                if (File.Exists(Ini) == true && File.GetLastWriteTime(Ini) != iniFileCreate)
 
                 {
 
@@ -207,7 +205,7 @@ namespace DartScoring
 
             buttonStart.BackColor = Color.Yellow;
             // Yellow is shown for the length of the pause before the start proceeds.
-            pause(duration);
+            pause(400);
             buttonStart.BackColor = Color.Red;
             // Start_Art appears in the row-order error message.
             Start_Art = "START Klick";
@@ -349,18 +347,16 @@ namespace DartScoring
 
             else
             {
+                numericUpDown_Bof.BackColor = Color.Yellow;
+
+                if (numericUpDown_Bof.Text == "%")
                 {
-                    numericUpDown_Bof.BackColor = Color.Yellow;
+                    numericUpDown_Bof.Text = "5";
+                }
 
-                    if (numericUpDown_Bof.Text == "%")
-                    {
-                        numericUpDown_Bof.Text = "5";
-                    }
-
-                    else
-                    {
-                        numericUpDown_Bof.Text = "3";
-                    }
+                else
+                {
+                    numericUpDown_Bof.Text = "3";
                 }
             }
 
@@ -675,11 +671,9 @@ namespace DartScoring
                     // earlier rows plus the darts F10 to F12 named (F10_12).
                     if (Lwurf1.Count >= (Zeile + Offset))
                     {
-                        {
-                            Lwurf1.RemoveAt((Zeile + Offset) - 1);
-                            Lrest1.RemoveAt((Zeile + Offset) - 1);
-                            Anzahl_Darts = (Zeile + Offset - 1) * 3 + F10_12;
-                        }
+                        Lwurf1.RemoveAt((Zeile + Offset) - 1);
+                        Lrest1.RemoveAt((Zeile + Offset) - 1);
+                        Anzahl_Darts = (Zeile + Offset - 1) * 3 + F10_12;
 
 
                     }
@@ -734,7 +728,7 @@ namespace DartScoring
 
                     // Per-visit average over all visits up to this row, rounded to one decimal.
                     // Example: 60, 100, 45 gives 205 / 3 = 68.33, stored as 68.3.
-                    AVG1 = ((((double)Convert.ToDouble(Lwurf1.Take(Zeile + Offset).Sum()) / ((double)Zeile + Offset))));
+                    AVG1 = (double)Lwurf1.Take(Zeile + Offset).Sum() / (Zeile + Offset);
                     AVG1 = Math.Round(AVG1, 1);
                     Lavg1.Insert((Zeile + Offset) - 1, AVG1);
 
@@ -778,7 +772,7 @@ namespace DartScoring
                     // Neue Textbox aktivieren
 
 
-                    if (Zeile == 6 && Starter == 2)
+                    if (Zeile == Zeile_Max && Starter == 2)
                     {
                         // When player 2 opened the leg, player 1 throws last in a row, so row 6 is
                         // complete at this point and the display scrolls up one row.
@@ -800,17 +794,15 @@ namespace DartScoring
 
                     if (!Comp1)
                     {
-                        {
-                            textBoxCO1.Text = "";
-                            Change_BackColor_Restscore(rest3, Rest1);
+                        textBoxCO1.Text = "";
+                        Change_BackColor_Restscore(rest3, Rest1);
 
-                            if ((Rest1) < 171)
-                            {
-                                // The checkout table is indexed from 170 downwards: rest 170 reads
-                                // entry 0 and rest 1 reads entry 169. Rest 0 has already returned
-                                // above.
-                                textBoxCO1.Text = checkouts[170 - Rest1];
-                            }
+                        if (Rest1 < 171)
+                        {
+                            // The checkout table is indexed from 170 downwards: rest 170 reads
+                            // entry 0 and rest 1 reads entry 169. Rest 0 has already returned
+                            // above.
+                            textBoxCO1.Text = checkouts[170 - Rest1];
                         }
                     }
 
@@ -905,7 +897,7 @@ namespace DartScoring
 
             foreach (TextBox z in tbListW1)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     z.Text = "";
                     break;
@@ -919,7 +911,7 @@ namespace DartScoring
 
             foreach (TextBox z in tbListR1)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     z.Text = "";
                     break;
@@ -933,7 +925,7 @@ namespace DartScoring
 
             foreach (TextBox z in tbListA1)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     z.Text = "";
                     break;
@@ -948,7 +940,7 @@ namespace DartScoring
             foreach (TextBox z in tbListW2)
             {
 
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     z.Text = "";
                     break;
@@ -964,7 +956,7 @@ namespace DartScoring
             foreach (TextBox z in tbListR2)
             {
 
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     z.Text = "";
                     break;
@@ -978,7 +970,7 @@ namespace DartScoring
 
             foreach (TextBox z in tbListA2)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     z.Text = "";
                     break;
@@ -1023,7 +1015,7 @@ namespace DartScoring
                 Lrest1[i] = k - Lwurf1[i];
                 k = Lrest1[i];
 
-                Lavg1[i] = ((((double)Convert.ToDouble(Lwurf1.Take(i + 1).Sum()) / (i + 1))));
+                Lavg1[i] = (double)Lwurf1.Take(i + 1).Sum() / (i + 1);
                 Lavg1[i] = Math.Round(Lavg1[i], 1);
 
             }
@@ -1046,7 +1038,7 @@ namespace DartScoring
                 Lrest2[i] = k - Lwurf2[i];
                 k = Lrest2[i];
 
-                Lavg2[i] = ((((double)Convert.ToDouble(Lwurf2.Take(i + 1).Sum()) / (i + 1))));
+                Lavg2[i] = (double)Lwurf2.Take(i + 1).Sum() / (i + 1);
                 Lavg2[i] = Math.Round(Lavg2[i], 1);
 
 

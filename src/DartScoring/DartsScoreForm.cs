@@ -316,7 +316,7 @@ namespace DartScoring
         /// Path shared by Konfig_Speichern and iniEinlesen.
         /// </summary>
         private string Ini = "C:\\temp\\.valvinix.ini";
-        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly Timer timer = new Timer();
         private readonly Stopwatch stopwatch = new Stopwatch();
 
         private int startValue;
@@ -890,8 +890,7 @@ namespace DartScoring
                 if (MessageBox.Show("Das Programm läuft bereits. Alten Prozess beenden mit Ja!\nNeuen Aufruf beenden mit Nein!", "mehrfach versuchter Programmstart", MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
                     // On Yes, processes named "valvinix" are killed; in both cases this start ends.
-                    Process[] processesByName = Process.GetProcessesByName("valvinix");
-                    foreach (Process process in processesByName)
+                    foreach (Process process in Process.GetProcessesByName("valvinix"))
                     {
                         process.Kill();
                     }
@@ -1113,17 +1112,11 @@ namespace DartScoring
                             OkayFlag = false;
                             return true;
                         case Keys.Control | Keys.H:
-                            {
-                                string fileN = "c:\\temp\\letztes_Spiel.txt";
-                                MenueItemLetztes_Spiel_anzeigen(fileN);
-                                return true;
-                            }
+                            MenueItemLetztes_Spiel_anzeigen("c:\\temp\\letztes_Spiel.txt");
+                            return true;
                         case Keys.Control | Keys.L:
-                            {
-                                string fileN = "c:\\temp\\log_valvinix.txt";
-                                MenueItemLetztes_Spiel_anzeigen(fileN);
-                                return true;
-                            }
+                            MenueItemLetztes_Spiel_anzeigen("c:\\temp\\log_valvinix.txt");
+                            return true;
                         // Same reset as Ctrl+C. It also switches robot and tournament modes off,
                         // together with their menu check marks.
                         case Keys.Control | Keys.A:
