@@ -14,11 +14,11 @@ namespace DartsScoring
         private void textBox212_KeyDown(object sender, KeyEventArgs e)
         {
             #region Eingabe Reihenfolge Test
-            var pr2 = textBox212;
-            var pw3 = textBox213;
-            var ps4 = textBox214;
-            var gt5 = textBox116;
-            var gs4 = textBox113;
+            var TW = textBox212;
+            var TR = textBox213;
+            var TA = textBox214;
+            var TN1 = textBox116;
+            var TN2 = textBox113;
             if (Weiter(e))
             {
                 Taste_Down = true;
@@ -32,27 +32,27 @@ namespace DartsScoring
                     // is scored.
                     if (Lrest2.Count <= Zeile - 2 + Offset)
                     {
-                        pr2.BackColor = Color.OrangeRed;
-                        pr2.Select();
-                        pr2.Select(0, pr2.Text.Length);
-                        Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + pr2.Text + " TW.Name:" + pr2.Name);
+                        TW.BackColor = Color.OrangeRed;
+                        TW.Select();
+                        TW.Select(0, TW.Text.Length);
+                        Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                         return;
                     }
                     Rest2 = Lrest2[Zeile - 2 + Offset];
-                    Throw2 = Sondertasten_einlesen(e);
-                    Throw2 = Sondertasten_verarbeiten(pr2, Throw2, Rest2);
+                    wurf2 = Sondertasten_einlesen(e);
+                    wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
 
                     // A value of -1 from Sondertasten_verarbeiten ends the handler here, before
                     // any scoring.
-                    if (Throw2 == -1) return;
+                    if (wurf2 == -1) return;
                     #endregion
-                    Player2_bearbeiten(pr2, pw3, ps4, gt5, gs4);
+                    Player2_bearbeiten(TW, TR, TA, TN1, TN2);
                 }
                 catch (Exception ex)
                 {
                     OkayButtonText("Bitte Zeilenreihenfolge einhalten! Ggf. Starter falsch!");
-                    Debug.WriteLine("Exception Zeilenreihenfolge P2: " + Start_Art + " " + pr2.Text + "/" + pr2.Name + "\n" + ex);
-                    Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + pr2.Text + "/" + pr2.Name + "\n" + ex);
+                    Debug.WriteLine("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
+                    Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
                 }
             }
         }
@@ -63,11 +63,11 @@ namespace DartsScoring
         private void textBox215_KeyDown(object sender, KeyEventArgs e)
         {
             #region Eingabe Reihenfolge Test
-            var pr2 = textBox215;
-            var pw3 = textBox216;
-            var ps4 = textBox217;
-            var gt5 = textBox116;
-            var gs4 = textBox116;
+            var TW = textBox215;
+            var TR = textBox216;
+            var TA = textBox217;
+            var TN1 = textBox116;
+            var TN2 = textBox116;
             if (Weiter(e))
             {
                 Taste_Down = true;
@@ -76,25 +76,25 @@ namespace DartsScoring
                 {
                     if (Lrest2.Count <= Zeile - 2 + Offset)
                     {
-                        pr2.BackColor = Color.OrangeRed;
-                        pr2.Select();
-                        pr2.Select(0, pr2.Text.Length);
-                        Logging_schreiben("Eingabe in falscher Zeile P2: " + pr2.Text + " TW.Name:" + pr2.Name);
+                        TW.BackColor = Color.OrangeRed;
+                        TW.Select();
+                        TW.Select(0, TW.Text.Length);
+                        Logging_schreiben("Eingabe in falscher Zeile P2: " + TW.Text + " TW.Name:" + TW.Name);
                         return;
                     }
                     Rest2 = Lrest2[Zeile - 2 + Offset];
-                    Throw2 = Sondertasten_einlesen(e);
-                    Throw2 = Sondertasten_verarbeiten(pr2, Throw2, Rest2);
+                    wurf2 = Sondertasten_einlesen(e);
+                    wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
 
-                    if (Throw2 == -1) return;
+                    if (wurf2 == -1) return;
                     #endregion
-                    Player2_bearbeiten(pr2, pw3, ps4, gt5, gs4);
+                    Player2_bearbeiten(TW, TR, TA, TN1, TN2);
                 }
                 catch (Exception ex)
                 {
                     OkayButtonText("\nBitte Zeilenreihenfolge einhalten! Ggf. Starter falsch");
-                    Debug.WriteLine("Exception Zeilenreihenfolge P2: " + Start_Art + " " + pr2.Text + "/" + pr2.Name + "\n" + ex);
-                    Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + pr2.Text + "/" + pr2.Name + "\n" + ex);
+                    Debug.WriteLine("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
+                    Logging_schreiben("Exception Zeilenreihenfolge P2: " + Start_Art + " " + TW.Text + "/" + TW.Name + "\n" + ex);
                 }
             }
         }
@@ -108,33 +108,33 @@ namespace DartsScoring
         private void TB_Click(object sender, MouseEventArgs e)
         {
             TextBox tb = sender as TextBox;
-            var temp = 0;
-            int temp2 = 0;
-            if (Zeile < 6 && Zeile != 0)
+            var zeiger = 0;
+            int zeile = 0;
+            if (Zeile < Zeile_Max && Zeile != 0)
             {
                 // The last three characters of the box name are its number, so names must end in
                 // three digits or this conversion throws. Box numbers run in rows of three:
                 // textBox107 gives row (107-101)/3+1 = 3, and textBox206 gives row (206-200)/3+1 =
                 // 3.
-                temp = System.Convert.ToInt32(tb.Name.Substring(tb.Name.Length - 3, 3));
-                if (temp < 200)
+                zeiger = Convert.ToInt32(tb.Name.Substring(tb.Name.Length - 3, 3));
+                if (zeiger < 200)
                 {
-                    temp2 = ((temp - 101) / 3) + 1;
+                    zeile = ((zeiger - 101) / 3) + 1;
                 }
                 else
                 {
-                    temp2 = ((temp - 200) / 3) + 1;
+                    zeile = ((zeiger - 200) / 3) + 1;
                 }
                 // A click more than one row beyond the current Zeile is refused and focus goes
                 // back to the last box. The check applies only while Zeile is 1 to 5.
-                if (temp2 > Zeile + 1)
+                if (zeile > Zeile + 1)
                 {
                     LastTextBox.Focus();
                     return;
                 }
             }
 
-            textBox_Backcolor_setzen((TextBox)sender);
+            textBox_Backcolor_setzen(tb);
         }
 
         private void MenuItemReset_Click(object sender, EventArgs e)
@@ -275,7 +275,7 @@ namespace DartsScoring
         /// the file cannot be opened or read, the exception text is shown in the message dialog
         /// instead.
         /// </summary>
-        private void MenueItemLetztes_Spiel_anzeigen(String dateiname)
+        private void MenueItemLetztes_Spiel_anzeigen(string dateiname)
         {
             try
             {
@@ -313,7 +313,7 @@ namespace DartsScoring
 
         }
 
-        private void MenuItemDateiAnzeigeAus(System.Object sender, System.EventArgs e)
+        private void MenuItemDateiAnzeigeAus(object sender, EventArgs e)
         {
             Controls.Remove(ListBox1);
             LastTextBox.Focus();
@@ -390,8 +390,8 @@ namespace DartsScoring
                         // starting score typed into textBox501. Non-numeric text there throws.
                         Rest1 = System.Convert.ToInt32(textBox501.Text);
                         Zeile = 1;
-                        Throw1 = Comp_Zahl_finden(Rest1, 1);
-                        Comp_Zahl_anzeigen(Throw1, TBcpT);
+                        wurf1 = Comp_Zahl_finden(Rest1, 1);
+                        Comp_Zahl_anzeigen(wurf1, TBcpT);
                         Player1_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox104":
@@ -404,8 +404,8 @@ namespace DartsScoring
                         // From row 2 on, the remaining score comes from the list at index
                         // Zeile-2+Offset.
                         Rest1 = Lrest1[Zeile - 2 + Offset];
-                        Throw1 = Comp_Zahl_finden(Rest1, 1);
-                        Comp_Zahl_anzeigen(Throw1, TBcpT);
+                        wurf1 = Comp_Zahl_finden(Rest1, 1);
+                        Comp_Zahl_anzeigen(wurf1, TBcpT);
                         Player1_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox107":
@@ -416,8 +416,8 @@ namespace DartsScoring
                         TBcpDCO = textBox209;
                         Zeile = 3;
                         Rest1 = Lrest1[Zeile - 2 + Offset];
-                        Throw1 = Comp_Zahl_finden(Rest1, 1);
-                        Comp_Zahl_anzeigen(Throw1, TBcpT);
+                        wurf1 = Comp_Zahl_finden(Rest1, 1);
+                        Comp_Zahl_anzeigen(wurf1, TBcpT);
                         Player1_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox110":
@@ -428,8 +428,8 @@ namespace DartsScoring
                         TBcpDCO = textBox212;
                         Zeile = 4;
                         Rest1 = Lrest1[Zeile - 2 + Offset];
-                        Throw1 = Comp_Zahl_finden(Rest1, 1);
-                        Comp_Zahl_anzeigen(Throw1, TBcpT);
+                        wurf1 = Comp_Zahl_finden(Rest1, 1);
+                        Comp_Zahl_anzeigen(wurf1, TBcpT);
                         Player1_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox113":
@@ -440,8 +440,8 @@ namespace DartsScoring
                         TBcpDCO = textBox215;
                         Zeile = 5;
                         Rest1 = Lrest1[Zeile - 2 + Offset];
-                        Throw1 = Comp_Zahl_finden(Rest1, 1);
-                        Comp_Zahl_anzeigen(Throw1, TBcpT);
+                        wurf1 = Comp_Zahl_finden(Rest1, 1);
+                        Comp_Zahl_anzeigen(wurf1, TBcpT);
                         Player1_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox116":
@@ -452,8 +452,8 @@ namespace DartsScoring
                         TBcpDCO = textBox215;
                         Zeile = 6;
                         Rest1 = Lrest1[Zeile - 2 + Offset];
-                        Throw1 = Comp_Zahl_finden(Rest1, 1);
-                        Comp_Zahl_anzeigen(Throw1, TBcpT);
+                        wurf1 = Comp_Zahl_finden(Rest1, 1);
+                        Comp_Zahl_anzeigen(wurf1, TBcpT);
                         Player1_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                 }
@@ -471,8 +471,8 @@ namespace DartsScoring
                         Zeile = 1;
                         // Row 1 for player 2 likewise starts from the value in textBox501.
                         Rest2 = System.Convert.ToInt32(textBox501.Text);
-                        Throw2 = Comp_Zahl_finden(Rest2, 2);
-                        Comp_Zahl_anzeigen(Throw2, TBcpT);
+                        wurf2 = Comp_Zahl_finden(Rest2, 2);
+                        Comp_Zahl_anzeigen(wurf2, TBcpT);
                         Player2_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox203":
@@ -483,8 +483,8 @@ namespace DartsScoring
                         TBcpDCO = textBox104;
                         Zeile = 2;
                         Rest2 = Lrest2[Zeile - 2 + Offset];
-                        Throw2 = Comp_Zahl_finden(Rest2, 2);
-                        Comp_Zahl_anzeigen(Throw2, TBcpT);
+                        wurf2 = Comp_Zahl_finden(Rest2, 2);
+                        Comp_Zahl_anzeigen(wurf2, TBcpT);
                         Player2_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox206":
@@ -495,8 +495,8 @@ namespace DartsScoring
                         TBcpDCO = textBox107;
                         Zeile = 3;
                         Rest2 = Lrest2[Zeile - 2 + Offset];
-                        Throw2 = Comp_Zahl_finden(Rest2, 2);
-                        Comp_Zahl_anzeigen(Throw2, TBcpT);
+                        wurf2 = Comp_Zahl_finden(Rest2, 2);
+                        Comp_Zahl_anzeigen(wurf2, TBcpT);
                         Player2_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox209":
@@ -507,8 +507,8 @@ namespace DartsScoring
                         TBcpDCO = textBox110;
                         Zeile = 4;
                         Rest2 = Lrest2[Zeile - 2 + Offset];
-                        Throw2 = Comp_Zahl_finden(Rest2, 2);
-                        Comp_Zahl_anzeigen(Throw2, TBcpT);
+                        wurf2 = Comp_Zahl_finden(Rest2, 2);
+                        Comp_Zahl_anzeigen(wurf2, TBcpT);
                         Player2_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox212":
@@ -519,8 +519,8 @@ namespace DartsScoring
                         TBcpDCO = textBox113;
                         Zeile = 5;
                         Rest2 = Lrest2[Zeile - 2 + Offset];
-                        Throw2 = Comp_Zahl_finden(Rest2, 2);
-                        Comp_Zahl_anzeigen(Throw2, TBcpT);
+                        wurf2 = Comp_Zahl_finden(Rest2, 2);
+                        Comp_Zahl_anzeigen(wurf2, TBcpT);
                         Player2_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                     case "textBox215":
@@ -531,8 +531,8 @@ namespace DartsScoring
                         TBcpDCO = textBox116;
                         Zeile = 6;
                         Rest2 = Lrest2[Zeile - 2 + Offset];
-                        Throw2 = Comp_Zahl_finden(Rest2, 2);
-                        Comp_Zahl_anzeigen(Throw2, TBcpT);
+                        wurf2 = Comp_Zahl_finden(Rest2, 2);
+                        Comp_Zahl_anzeigen(wurf2, TBcpT);
                         Player2_bearbeiten(TBcpT, TBcpD, TBcpTWCO, TBcpWCO, TBcpDCO);
                         break;
                 }
@@ -558,28 +558,28 @@ namespace DartsScoring
             {
                 if (rest >= 120)  //180..120     
                 {
-                    wurf = RandomThrow(20, p);
+                    wurf = RandomThrowValue(20, p);
                 }
                 else if (rest > 79)    //119..80
                 {
                     if (istGerade(rest))
                     {
-                        wurf = RandomThrow(20, p);
+                        wurf = RandomThrowValue(20, p);
                     }
                     else
                     {
-                        wurf = RandomThrow(19, p);
+                        wurf = RandomThrowValue(19, p);
                     }
                 }
                 else if (rest > 40)   // 79..41
                 {
                     if (istGerade(rest))
                     {
-                        wurf = RandomThrow(12, p);
+                        wurf = RandomThrowValue(12, p);
                     }
                     else
                     {
-                        wurf = RandomThrow(11, p);
+                        wurf = RandomThrowValue(11, p);
                     }
                 }
                 else if (rest <= 40)  // 40..2
@@ -590,8 +590,8 @@ namespace DartsScoring
                     }
                     else
                     {
-                        if (rest > 5) wurf = RandomThrow(3, p);
-                        else wurf = RandomThrow(1, p);
+                        if (rest > 5) wurf = RandomThrowValue(3, p);
+                        else wurf = RandomThrowValue(1, p);
                     }
                 }
                 if (p == 1)
@@ -686,7 +686,7 @@ namespace DartsScoring
         /// Doppeltreffer is reset on every dart, so it always describes the most recent dart only.
         /// The checkout test in Comp_Zahl_finden relies on that.
         /// </summary>
-        private int RandomThrow(int Ziel, int p)
+        private int RandomThrowValue(int Ziel, int p)
         {
             int ztw, zsd;
             int Zlevel;
@@ -698,8 +698,8 @@ namespace DartsScoring
             // Two independent digits from 0 to 9. ztw picks, through the level's row of ArraySWA,
             // an offset added to Ziel*3 in ArrayT. zsd picks the multiplier from the level's row
             // of ArrayWSDT.
-            ztw = Random.Next(10);   //Ziffer 0..9
-            zsd = Random.Next(10);
+            ztw = r.Next(10);   //Ziffer 0..9
+            zsd = r.Next(10);
             int Ergebnis = ArrayT[ArraySWA[Zlevel, ztw] + (Ziel * 3)] * ArrayWSDT[Zlevel, zsd];
             // A multiplier of 2 marks the dart as a double.
             if (ArrayWSDT[Zlevel, zsd] == 2)
@@ -709,7 +709,7 @@ namespace DartsScoring
             return Ergebnis;
         }
         /// <summary>
-        /// Unlike RandomThrow, no offset is added, so the value always comes from ArrayT[Ziel*3].
+        /// Unlike RandomThrowValue, no offset is added, so the value always comes from ArrayT[Ziel*3].
         /// Only the multiplier is random, taken from ArraySDT for the player's level.
         /// </summary>
         private int Doppel_Zufallszahl(int Ziel, int p)
@@ -721,7 +721,7 @@ namespace DartsScoring
             else Zlevel = Level_P2;
 
             Doppeltreffer = false;
-            zsd = Random.Next(10);
+            zsd = r.Next(10);
             int Ergebnis = ArrayT[(Ziel * 3)] * ArraySDT[Zlevel, zsd];
             if (ArraySDT[Zlevel, zsd] == 2)
             {

@@ -577,11 +577,11 @@ namespace DartsScoring
         }
         private void textBox104_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T104 = textBox104;
-            TextBox T105 = textBox105;
-            TextBox T103 = textBox103;
-            TextBox T203 = textBox203;
-            TextBox T206 = textBox206;
+            TextBox TW = textBox104;
+            TextBox TR = textBox105;
+            TextBox TA = textBox103;
+            TextBox TN1 = textBox203;
+            TextBox TN2 = textBox206;
             if (!Weiter(e))
             {
                 return;
@@ -596,22 +596,22 @@ namespace DartsScoring
                 // needs at least one entry. Otherwise the box is marked and nothing is stored.
                 if (Lrest1.Count <= Zeile - 2 + Offset)
                 {
-                    T104.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T104.Select();
-                    T104.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P1: " + T104.Text + " TW.Name:" + T104.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 // Index Zeile - 2 + Offset is the row above, so the throw is checked against the
                 // points left before it.
                 Rest1 = Lrest1[Zeile - 2 + Offset];
-                Throw1 = Sondertasten_einlesen(e);
-                Throw1 = Sondertasten_verarbeiten(T104, Throw1, Rest1);
-                if (Throw1 == -1)
+                wurf1 = Sondertasten_einlesen(e);
+                wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
+                if (wurf1 == -1)
                 {
                     return;
                 }
-                Player1_bearbeiten(T104, T105, T103, T203, T206);
+                Player1_bearbeiten(TW, TR, TA, TN1, TN2);
 
             }
             catch (Exception ex)
@@ -624,11 +624,11 @@ namespace DartsScoring
         }
         private void textBox107_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T107 = textBox107;
-            TextBox T108 = textBox108;
-            TextBox T106 = textBox106;
-            TextBox T206 = textBox206;
-            TextBox T209 = textBox209;
+            TextBox TW = textBox107;
+            TextBox TR = textBox108;
+            TextBox TA = textBox106;
+            TextBox TN1 = textBox206;
+            TextBox TN2 = textBox209;
 
             if (!Weiter(e))
             {
@@ -641,20 +641,20 @@ namespace DartsScoring
             {
                 if (Lrest1.Count <= Zeile - 2 + Offset)
                 {
-                    T107.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T107.Select();
-                    T107.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P1: " + T107.Text + " TW.Name:" + T107.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest1 = Lrest1[Zeile - 2 + Offset];
-                Throw1 = Sondertasten_einlesen(e);
-                Throw1 = Sondertasten_verarbeiten(T107, Throw1, Rest1);
-                if (Throw1 == -1)
+                wurf1 = Sondertasten_einlesen(e);
+                wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
+                if (wurf1 == -1)
                 {
                     return;
                 }
-                Player1_bearbeiten(T107, T108, T106, T206, T209);
+                Player1_bearbeiten(TW, TR, TA, TN1, TN2);
             }
             catch (Exception ex)
             {
@@ -664,11 +664,11 @@ namespace DartsScoring
         }
         private void textBox110_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T110 = textBox110;
-            TextBox T111 = textBox111;
-            TextBox T109 = textBox109;
-            TextBox T209 = textBox209;
-            TextBox T212 = textBox212;
+            TextBox TW = textBox110;
+            TextBox TR = textBox111;
+            TextBox TA = textBox109;
+            TextBox TN1 = textBox209;
+            TextBox TN2 = textBox212;
 
             if (!Weiter(e))
             {
@@ -681,20 +681,20 @@ namespace DartsScoring
             {
                 if (Lrest1.Count <= Zeile - 2 + Offset)
                 {
-                    T110.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T110.Select();
-                    T110.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P1: " + T110.Text + " TW.Name:" + T110.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest1 = Lrest1[Zeile - 2 + Offset];
-                Throw1 = Sondertasten_einlesen(e);
-                Throw1 = Sondertasten_verarbeiten(T110, Throw1, Rest1);
-                if (Throw1 == -1)
+                wurf1 = Sondertasten_einlesen(e);
+                wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
+                if (wurf1 == -1)
                 {
                     return;
                 }
-                Player1_bearbeiten(T110, T111, T109, T209, T212);
+                Player1_bearbeiten(TW, TR, TA, TN1, TN2);
             }
             catch (Exception ex)
             {
@@ -704,11 +704,11 @@ namespace DartsScoring
         }
         private void textBox113_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T113 = textBox113;
-            TextBox T114 = textBox114;
-            TextBox T112 = textBox112;
-            TextBox T212 = textBox212;
-            TextBox T215 = textBox215;
+            TextBox TW = textBox113;
+            TextBox TR = textBox114;
+            TextBox TA = textBox112;
+            TextBox TN1 = textBox212;
+            TextBox TN2 = textBox215;
 
             if (!Weiter(e))
             {
@@ -721,20 +721,20 @@ namespace DartsScoring
             {
                 if (Lrest1.Count <= Zeile - 2 + Offset)
                 {
-                    T113.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T113.Select();
-                    T113.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P1: " + T113.Text + " TW.Name:" + T113.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P1: " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest1 = Lrest1[Zeile - 2 + Offset];
-                Throw1 = Sondertasten_einlesen(e);
-                Throw1 = Sondertasten_verarbeiten(T113, Throw1, Rest1);
-                if (Throw1 == -1)
+                wurf1 = Sondertasten_einlesen(e);
+                wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
+                if (wurf1 == -1)
                 {
                     return;
                 }
-                Player1_bearbeiten(T113, T114, T112, T212, T215);
+                Player1_bearbeiten(TW, TR, TA, TN1, TN2);
             }
             catch (Exception ex)
             {
@@ -744,11 +744,11 @@ namespace DartsScoring
         }
         private void textBox116_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T116 = textBox116;
-            TextBox T117 = textBox117;
-            TextBox T115 = textBox115;
-            TextBox T215 = textBox215;
-            TextBox T218 = textBox215;
+            TextBox TW = textBox116;
+            TextBox TR = textBox117;
+            TextBox TA = textBox115;
+            TextBox TN1 = textBox215;
+            TextBox TN2 = textBox215;
 
             if (!Weiter(e))
             {
@@ -761,20 +761,20 @@ namespace DartsScoring
             {
                 if (Lrest1.Count <= Zeile - 2 + Offset)
                 {
-                    T116.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T116.Select();
-                    T116.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P1: " + Start_Art + " " + T116.Text + " TW.Name:" + T116.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P1: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest1 = Lrest1[Zeile - 2 + Offset];
-                Throw1 = Sondertasten_einlesen(e);
-                Throw1 = Sondertasten_verarbeiten(T116, Throw1, Rest1);
-                if (Throw1 == -1)
+                wurf1 = Sondertasten_einlesen(e);
+                wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
+                if (wurf1 == -1)
                 {
                     return;
                 }
-                Player1_bearbeiten(T116, T117, T115, T215, T218);
+                Player1_bearbeiten(TW, TR, TA, TN1, TN2);
             }
 
             catch (Exception ex)
@@ -785,11 +785,11 @@ namespace DartsScoring
         }
         private void textBox203_KeyDown(object sender, KeyEventArgs e)   // Player2 hat geworfen
         {
-            TextBox T203 = textBox203;
-            TextBox T204 = textBox204;
-            TextBox T205 = textBox205;
-            TextBox T107 = textBox107;
-            TextBox T104 = textBox104;
+            TextBox TW = textBox203;
+            TextBox TR = textBox204;
+            TextBox TA = textBox205;
+            TextBox TN1 = textBox107;
+            TextBox TN2 = textBox104;
 
 
 
@@ -804,20 +804,20 @@ namespace DartsScoring
                 // Player 2 rows use Lrest2 with the same row-above rule as player 1.
                 if (Lrest2.Count <= Zeile - 2 + Offset)
                 {
-                    T203.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T203.Select();
-                    T203.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + T203.Text + " TW.Name:" + T203.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest2 = Lrest2[Zeile - 2 + Offset];
-                Throw2 = Sondertasten_einlesen(e);
-                Throw2 = Sondertasten_verarbeiten(T203, Throw2, Rest2);
-                if (Throw2 == -1)
+                wurf2 = Sondertasten_einlesen(e);
+                wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
+                if (wurf2 == -1)
                 {
                     return;
                 }
-                Player2_bearbeiten(T203, T204, T205, T107, T104);
+                Player2_bearbeiten(TW, TR, TA, TN1, TN2);
             }
             catch (Exception ex)
             {
@@ -827,11 +827,11 @@ namespace DartsScoring
         }
         private void textBox206_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T206 = textBox206;
-            TextBox T207 = textBox207;
-            TextBox T208 = textBox208;
-            TextBox T110 = textBox110;
-            TextBox T107 = textBox107;
+            TextBox TW = textBox206;
+            TextBox TR = textBox207;
+            TextBox TA = textBox208;
+            TextBox TN1 = textBox110;
+            TextBox TN2 = textBox107;
 
             if (!Weiter(e))
             {
@@ -844,20 +844,20 @@ namespace DartsScoring
             {
                 if (Lrest2.Count <= Zeile - 2 + Offset)
                 {
-                    T206.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T206.Select();
-                    T206.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + T206.Text + " TW.Name:" + T206.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest2 = Lrest2[Zeile - 2 + Offset];
-                Throw2 = Sondertasten_einlesen(e);
-                Throw2 = Sondertasten_verarbeiten(T206, Throw2, Rest2);
-                if (Throw2 == -1)
+                wurf2 = Sondertasten_einlesen(e);
+                wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
+                if (wurf2 == -1)
                 {
                     return;
                 }
-                Player2_bearbeiten(T206, T207, T208, T110, T107);
+                Player2_bearbeiten(TW, TR, TA, TN1, TN2);
             }
             catch (Exception ex)
             {
@@ -867,11 +867,11 @@ namespace DartsScoring
         }
         private void textBox209_KeyDown(object sender, KeyEventArgs e)
         {
-            TextBox T209 = textBox209;
-            TextBox T210 = textBox210;
-            TextBox T211 = textBox211;
-            TextBox T113 = textBox113;
-            TextBox T110 = textBox110;
+            TextBox TW = textBox209;
+            TextBox TR = textBox210;
+            TextBox TA = textBox211;
+            TextBox TN1 = textBox113;
+            TextBox TN2 = textBox110;
 
             if (!Weiter(e))
             {
@@ -884,20 +884,20 @@ namespace DartsScoring
             {
                 if (Lrest2.Count <= Zeile - 2 + Offset)
                 {
-                    T209.BackColor = Color.OrangeRed;               // war in der falschen Zeile
-                    T209.Select();
-                    T209.SelectAll();
-                    Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + T209.Text + " TW.Name:" + T209.Name);
+                    TW.BackColor = Color.OrangeRed;               // war in der falschen Zeile
+                    TW.Select();
+                    TW.SelectAll();
+                    Logging_schreiben("Eingabe in falscher Zeile P2: " + Start_Art + " " + TW.Text + " TW.Name:" + TW.Name);
                     return;
                 }
                 Rest2 = Lrest2[Zeile - 2 + Offset];
-                Throw2 = Sondertasten_einlesen(e);
-                Throw2 = Sondertasten_verarbeiten(T209, Throw2, Rest2);
-                if (Throw2 == -1)
+                wurf2 = Sondertasten_einlesen(e);
+                wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
+                if (wurf2 == -1)
                 {
                     return;
                 }
-                Player2_bearbeiten(T209, T210, T211, T113, T110);
+                Player2_bearbeiten(TW, TR, TA, TN1, TN2);
             }
             catch (Exception ex)
             {

@@ -13,15 +13,15 @@ public partial class DartsScoreForm : Form, IMessageFilter
         P2_Aktiv = true;
         try
         {
-            Logging_schreiben("Player2: " + TW.Name + " Rest2:" + Rest2 + " Wurf2:" + Throw2);
+            Logging_schreiben("Player2: " + TW.Name + " Rest2:" + Rest2 + " Wurf2:" + wurf2);
             // Accepts the entry only if it is plausible and the row is at most one past the throws
             // already stored.
-            if (Plausi_Px(Throw2, Rest2) && Lwurf2.Count + 1 >= Zeile)
+            if (Plausi_Px(wurf2, Rest2) && Lwurf2.Count + 1 >= Zeile)
             {
                 TW.BackColor = Color.White;
-                if (Throw2 == 180)
+                if (wurf2 == 180)
                 {
-                    listBoxStP2.Items.Insert(0, "Leg" + Anzahl_Legs + " HS : " + Throw2);
+                    listBoxStP2.Items.Insert(0, "Leg" + Anzahl_Legs + " HS : " + wurf2);
                 }
                 Update();
                 // A row that already holds a throw is replaced, and the dart count is reset to the
@@ -36,7 +36,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
                 {
                     Anzahl_Darts += 3;
                 }
-                Lwurf2.Insert(Zeile + Offset - 1, Throw2);
+                Lwurf2.Insert(Zeile + Offset - 1, wurf2);
                 index2 = Lwurf2.Count - 1;
                 // The rest is recomputed from the whole list, so a change to an earlier row
                 // carries through.
@@ -65,7 +65,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
                 }
                 // Three-dart average over the visits up to this row. Throws 60, 45 and 100 give
                 // 205 / 3, shown as 68.3.
-                AVG2 = (double)Lwurf2.Take(Zeile + Offset).Sum() / ((double)Zeile + (double)Offset);
+                AVG2 = (double)Lwurf2.Take(Zeile + Offset).Sum() / (Zeile + Offset);
                 AVG2 = Math.Round(AVG2, 1);
                 Lavg2.Insert(Zeile + Offset - 1, AVG2);
                 // When the list is longer than the current row, later rows exist whose rests and
@@ -84,7 +84,7 @@ public partial class DartsScoreForm : Form, IMessageFilter
                 Back_Button_Index++;
                 // The display holds six rows. Once player 2 fills row 6 after player 1 started,
                 // the rows scroll up and Offset keeps list indexes aligned with the visible rows.
-                if (Zeile == 6 && Starter == 1)
+                if (Zeile == Zeile_Max && Starter == 1)
                 {
                     Display_hochschieben();
                     Offset++;
@@ -164,9 +164,9 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             item.BackColor = Color.White;
         }
-        foreach (TextBox item2 in tbListW2)
+        foreach (TextBox item in tbListW2)
         {
-            item2.BackColor = Color.White;
+            item.BackColor = Color.White;
         }
         if (Spiel_aktiv)
         {
@@ -201,56 +201,56 @@ public partial class DartsScoreForm : Form, IMessageFilter
     /// </summary>
     private void Back_Button_RT(int i)
     {
-        int num = 1;
+        int k = 1;
         LastLegWinner = i;
         LastTextBoxLastLeg = LastTextBox;
         // Six display rows go into 12 slots, with player 1 at even and player 2 at odd indexes.
         // Row 3 fills slots 4 and 5.
         for (int j = 1; j <= 12; j += 2)
         {
-            Back_Button_Wurf[j - 1] = tbListW1[num - 1].Text;
-            Back_Button_Wurf[j] = tbListW2[num - 1].Text;
-            Back_Button_Rest[j - 1] = tbListR1[num - 1].Text;
-            Back_Button_Rest[j] = tbListR2[num - 1].Text;
-            Back_Button_Anzeige[j - 1] = tbListA1[num - 1].Text;
-            Back_Button_Anzeige[j] = tbListA2[num - 1].Text;
-            num++;
+            Back_Button_Wurf[j - 1] = tbListW1[k - 1].Text;
+            Back_Button_Wurf[j] = tbListW2[k - 1].Text;
+            Back_Button_Rest[j - 1] = tbListR1[k - 1].Text;
+            Back_Button_Rest[j] = tbListR2[k - 1].Text;
+            Back_Button_Anzeige[j - 1] = tbListA1[k - 1].Text;
+            Back_Button_Anzeige[j] = tbListA2[k - 1].Text;
+            k++;
         }
         // Copies are taken element by element, so the snapshot keeps its values when the live
         // lists change.
         Back_Button_Lwurf1.Clear();
-        for (int k = 0; k < Lwurf1.Count; k++)
+        for (int j = 0; j < Lwurf1.Count; j++)
         {
-            Back_Button_Lwurf1.Add(Lwurf1[k]);
+            Back_Button_Lwurf1.Add(Lwurf1[j]);
         }
         Back_Button_Lwurf2.Clear();
-        for (int l = 0; l < Lwurf2.Count; l++)
+        for (int j = 0; j < Lwurf2.Count; j++)
         {
-            Back_Button_Lwurf2.Add(Lwurf2[l]);
+            Back_Button_Lwurf2.Add(Lwurf2[j]);
         }
         Back_Button_Lrest1.Clear();
-        for (int m = 0; m < Lrest1.Count; m++)
+        for (int j = 0; j < Lrest1.Count; j++)
         {
-            Back_Button_Lrest1.Add(Lrest1[m]);
+            Back_Button_Lrest1.Add(Lrest1[j]);
         }
         Back_Button_Lrest2.Clear();
-        for (int n = 0; n < Lrest2.Count; n++)
+        for (int j = 0; j < Lrest2.Count; j++)
         {
-            Back_Button_Lrest2.Add(Lrest2[n]);
+            Back_Button_Lrest2.Add(Lrest2[j]);
         }
         Back_Button_Lavg1.Clear();
-        for (int num2 = 0; num2 < Lavg1.Count; num2++)
+        for (int j = 0; j < Lavg1.Count; j++)
         {
-            Back_Button_Lavg1.Add(Lavg1[num2]);
+            Back_Button_Lavg1.Add(Lavg1[j]);
         }
         Back_Button_Lavg2.Clear();
-        for (int num3 = 0; num3 < Lavg2.Count; num3++)
+        for (int j = 0; j < Lavg2.Count; j++)
         {
-            Back_Button_Lavg2.Add(Lavg2[num3]);
+            Back_Button_Lavg2.Add(Lavg2[j]);
         }
-        for (int num4 = 0; num4 < All_TB_List.Count; num4++)
+        for (int j = 0; j < All_TB_List.Count; j++)
         {
-            All_TB_List_Save.Add(All_TB_List[num4]);
+            All_TB_List_Save.Add(All_TB_List[j]);
         }
         Back_Button_RP1 = rest3.Text;
         Back_Button_RP2 = rest2.Text;
@@ -276,11 +276,11 @@ public partial class DartsScoreForm : Form, IMessageFilter
             {
                 // No two-dart checkout exists above 110, so three darts are counted without
                 // asking.
-                if (Throw1 > 110)
+                if (wurf1 > 110)
                 {
                     Anzahl_Darts = 3 + (Zeile + Offset - 1) * 3;
                 }
-                else if (Throw1 > 50 || !istGerade(Throw1))
+                else if (wurf1 > 50 || !istGerade(wurf1))
                 {
                     // An odd or above-50 finish cannot take one dart, because a single dart only
                     // finishes on a double of at most 50. So only 2 or 3 are accepted. Any other
@@ -327,12 +327,12 @@ public partial class DartsScoreForm : Form, IMessageFilter
             {
                 Anzahl_Darts = Anzahl_Darts - 3 + (Zeile + Offset - 1) * 3;
             }
-            AVG1 = (double)Lwurf1.Sum() / (double)Anzahl_Darts * 3.0;
+            AVG1 = (double)Lwurf1.Sum() / Anzahl_Darts * 3.0;
             AVG1 = Math.Round(AVG1, 1);
             TA.Text = AVG1.ToString();
             // Recomputed from the start score for the statistics list. For a finished leg the
             // throws sum to it, e.g. 501 in 15 darts gives 100.2.
-            AVG1 = Convert.ToDouble(textBox501.Text) / (double)Anzahl_Darts * 3.0;
+            AVG1 = Convert.ToDouble(textBox501.Text) / Anzahl_Darts * 3.0;
             AVG1 = Math.Round(AVG1, 1);
             listBoxStP1.Items.Insert(0, "Leg" + Anzahl_Legs + " AVG: " + AVG1);
             if (Lwurf1[Lwurf1.Count - 1] >= 100.0)
@@ -360,11 +360,11 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             if (F10_12 == 0 && !Comp2)
             {
-                if (Throw2 > 110)
+                if (wurf2 > 110)
                 {
                     Anzahl_Darts = 3 + (Zeile + Offset - 1) * 3;
                 }
-                else if (Throw2 > 50 || !istGerade(Throw2))
+                else if (wurf2 > 50 || !istGerade(wurf2))
                 {
                     // Same rule as for player 1: only 2 or 3 darts, other answers count as 3, and
                     // 9 aborts.
@@ -407,10 +407,10 @@ public partial class DartsScoreForm : Form, IMessageFilter
             {
                 Anzahl_Darts = Anzahl_Darts - 3 + (Zeile + Offset - 1) * 3;
             }
-            AVG2 = (double)Lwurf2.Sum() / (double)Anzahl_Darts * 3.0;
+            AVG2 = (double)Lwurf2.Sum() / Anzahl_Darts * 3.0;
             AVG2 = Math.Round(AVG2, 1);
             TA.Text = AVG2.ToString();
-            AVG2 = Convert.ToDouble(textBox501.Text) / (double)Anzahl_Darts * 3.0;
+            AVG2 = Convert.ToDouble(textBox501.Text) / Anzahl_Darts * 3.0;
             AVG2 = Math.Round(AVG2, 1);
             listBoxStP2.Items.Insert(0, "Leg" + Anzahl_Legs + " AVG: " + AVG2);
             if (Lwurf2[Lwurf2.Count - 1] >= 100.0)
@@ -436,23 +436,23 @@ public partial class DartsScoreForm : Form, IMessageFilter
         pause(800);
         P1_Aktiv = false;
         P2_Aktiv = false;
-        int num = Convert.ToInt32(textBoxBofNr.Text);
+        int nbof = Convert.ToInt32(textBoxBofNr.Text);
         // Legs needed to win: best of 5 needs 3, and best of 4 also needs 3. The set also ends
-        // once all num legs are played.
-        int num2 = num / 2 + 1;
-        if (Gew_Legs1 == num2 || Gew_Legs2 == num2 || Gew_Legs1 + Gew_Legs2 == num)
+        // once all nbof legs are played.
+        int lc = nbof / 2 + 1;
+        if (Gew_Legs1 == lc || Gew_Legs2 == lc || Gew_Legs1 + Gew_Legs2 == nbof)
         {
             if (LLD1.Count > 0)
             {
                 // Match average over all legs: 3 legs of 501 in 54 darts gives 501 * 3 / 54 * 3 =
                 // 83.5.
-                AVG1 = Convert.ToDouble(textBox501.Text) * (double)LLD1.Count / LLD1.Sum() * 3.0;
+                AVG1 = Convert.ToDouble(textBox501.Text) * LLD1.Count / LLD1.Sum() * 3.0;
                 AVG1 = Math.Round(AVG1, 1);
                 listBoxStP1.Items.Insert(0, "AVG: " + AVG1);
             }
             if (LLD2.Count > 0)
             {
-                AVG2 = Convert.ToDouble(textBox501.Text) * (double)LLD2.Count / LLD2.Sum() * 3.0;
+                AVG2 = Convert.ToDouble(textBox501.Text) * LLD2.Count / LLD2.Sum() * 3.0;
                 AVG2 = Math.Round(AVG2, 1);
                 listBoxStP2.Items.Insert(0, "AVG: " + AVG2);
             }
@@ -540,9 +540,9 @@ public partial class DartsScoreForm : Form, IMessageFilter
         {
             item.ReadOnly = true;
         }
-        foreach (TextBox item2 in tbListW2)
+        foreach (TextBox item in tbListW2)
         {
-            item2.ReadOnly = true;
+            item.ReadOnly = true;
         }
         string path = "c:\\temp\\letztes_Spiel.txt";
         string text = "c:\\temp";
@@ -651,19 +651,19 @@ public partial class DartsScoreForm : Form, IMessageFilter
             {
                 value = "1";
                 streamWriter.WriteLine(value);
-                value = AVG1.ToString() ?? "";
+                value = AVG1.ToString();
                 streamWriter.WriteLine(value);
                 // While the leg runs, the count is three per visit (row 4 with Offset 1 gives 15).
                 // After a checkout it is the exact Anzahl_Darts.
-                value = ((Rest1 != 0) ? ((Zeile + Offset) * 3).ToString() ?? "" : Anzahl_Darts.ToString() ?? "");
+                value = ((Rest1 != 0) ? ((Zeile + Offset) * 3).ToString() : Anzahl_Darts.ToString());
             }
             else
             {
                 value = "2";
                 streamWriter.WriteLine(value);
-                value = AVG2.ToString() ?? "";
+                value = AVG2.ToString();
                 streamWriter.WriteLine(value);
-                value = ((Rest2 != 0) ? ((Zeile + Offset) * 3).ToString() ?? "" : Anzahl_Darts.ToString() ?? "");
+                value = ((Rest2 != 0) ? ((Zeile + Offset) * 3).ToString() : Anzahl_Darts.ToString());
             }
             streamWriter.WriteLine(value);
             streamWriter.Close();

@@ -24,7 +24,7 @@ namespace DartsScoring
             }
             else if(e.KeyChar == 13)
             {
-                int temp = 0;
+                int dartNr = 0;
 
                 if (InputTextBox1.Text.Length != 0)
                 {
@@ -34,16 +34,16 @@ namespace DartsScoring
                     InputString1 = InputTextBox1.Text.Substring(InputTextBox1.Text.Length - 1, 1);
 
                     if (char.IsNumber(InputString1 , 0))
-                        temp = Convert.ToInt32(InputString1);
+                        dartNr = Convert.ToInt32(InputString1);
                     else
-                        temp = 3;   //YES
+                        dartNr = 3;   //YES
 
-                    if (temp >= 3)
+                    if (dartNr >= 3)
                         Okay_Result = 3; //YES
-                    else if (temp <= 0)
+                    else if (dartNr <= 0)
                         Okay_Result = 1; //NEIN
                     else
-                        Okay_Result = temp;
+                        Okay_Result = dartNr;
                 }
                 else
                     Okay_Result = 1;  //NEIN   default
@@ -226,8 +226,8 @@ namespace DartsScoring
             Zeile =0;
             Offset =0;
 
-            Throw1 = 0;
-            Throw2 = 0;
+            wurf1 = 0;
+            wurf2 = 0;
             Anzahl_Darts = 0;
             
             Anzahl_Legs = 1;
@@ -406,11 +406,11 @@ namespace DartsScoring
             try
             {
                 Rest1 = Convert.ToInt32(textBox501.Text);
-                Throw1 = Sondertasten_einlesen(e);
-                Throw1 = Sondertasten_verarbeiten(TW, Throw1, Rest1);
+                wurf1 = Sondertasten_einlesen(e);
+                wurf1 = Sondertasten_verarbeiten(TW, wurf1, Rest1);
 
                 // -1 is returned for Escape; nothing is stored.
-                if (Throw1 == -1) return; // Escape gedrückt 
+                if (wurf1 == -1) return; // Escape gedrückt 
 
                 // Tastatureingabe 
                 Player1_bearbeiten(TW, TR, TA, TN1, TN2);
@@ -430,13 +430,13 @@ namespace DartsScoring
             P1_Aktiv = true;
             try
             {
-                Logging_schreiben("Player1: " + TW.Name + " Rest1:" + Rest1.ToString() + " Wurf1:" + Throw1.ToString());
+                Logging_schreiben("Player1: " + TW.Name + " Rest1:" + Rest1.ToString() + " Wurf1:" + wurf1.ToString());
                 // A row is accepted only if every earlier row is filled (no gaps) and the throw
                 // passes Plausi_Px.
-                if (Plausi_Px(Throw1, Rest1) && Lwurf1.Count + 1 >= Zeile)
+                if (Plausi_Px(wurf1, Rest1) && Lwurf1.Count + 1 >= Zeile)
                 {
                     TW.BackColor = Color.White;
-                    if (Throw1 == 180)listBoxStP1.Items.Insert(0, "Leg" + Anzahl_Legs.ToString() + " HS : " + Throw1.ToString());
+                    if (wurf1 == 180)listBoxStP1.Items.Insert(0, "Leg" + Anzahl_Legs.ToString() + " HS : " + wurf1.ToString());
 
                     Update();
 
@@ -453,7 +453,7 @@ namespace DartsScoring
             
                     if (F10_12 == 0) Anzahl_Darts += 3;                    
 
-                    Lwurf1.Insert(Zeile + Offset - 1, Throw1);           // merken des Wurfes
+                    Lwurf1.Insert(Zeile + Offset - 1, wurf1);           // merken des Wurfes
                  
                     // index1 points to the latest throw, not the row being edited, so rest3 always
                     // shows the current rest.
@@ -501,7 +501,7 @@ namespace DartsScoring
                     // With player 2 starting, player 1 is the last to fill row 6. The display
                     // scrolls only after that, and Offset keeps the list indexes matched to the
                     // rows. The cap keeps Back_Button_Index inside the twelve entries.
-                    if (Zeile == 6 && Starter == 2) // darf nicht oben stehen  
+                    if (Zeile == Zeile_Max && Starter == 2) // darf nicht oben stehen  
                     {
                         Display_hochschieben();
                         Offset++;
@@ -587,7 +587,7 @@ namespace DartsScoring
             int i = 1;
             foreach (TextBox tb in tbListW1)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     tb.Text = "";
                     break;
@@ -598,7 +598,7 @@ namespace DartsScoring
             i = 1;
             foreach (TextBox tb in tbListR1)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     tb.Text = "";
                     break;
@@ -609,7 +609,7 @@ namespace DartsScoring
             i = 1;
             foreach (TextBox tb in tbListA1)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     tb.Text = "";
                     break;
@@ -621,7 +621,7 @@ namespace DartsScoring
             i = 1;
             foreach (TextBox tb in tbListW2)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     tb.Text = "";
                     break;
@@ -632,7 +632,7 @@ namespace DartsScoring
             i = 1;
             foreach (TextBox tb in tbListR2)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     tb.Text = "";
                     break;
@@ -643,7 +643,7 @@ namespace DartsScoring
             i = 1;
             foreach (TextBox tb in tbListA2)
             {
-                if (i == 6)
+                if (i == Zeile_Max)
                 {
                     tb.Text = "";
                     break;
@@ -720,10 +720,10 @@ namespace DartsScoring
             try
             {
                 Rest2 = Convert.ToInt32(textBox501.Text);
-                Throw2 = Sondertasten_einlesen(e);
-                Throw2 = Sondertasten_verarbeiten(TW, Throw2, Rest2);
+                wurf2 = Sondertasten_einlesen(e);
+                wurf2 = Sondertasten_verarbeiten(TW, wurf2, Rest2);
 
-                if (Throw2 == -1) return; // Escape gedrückt 
+                if (wurf2 == -1) return; // Escape gedrückt 
 
                 // Tastatureingabe  
                 Player2_bearbeiten(TW, TR, TA, TN1, TN2);
